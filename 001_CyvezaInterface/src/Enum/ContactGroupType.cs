@@ -1,0 +1,13 @@
+namespace Cyveza.Interface.Enum
+{
+    /// <summary>
+    /// Source of a contact group.
+    /// </summary>
+    public enum ContactGroupType
+    {
+        Normal,
+        AmlFile,
+        Google,
+        Microsoft
+    }
+}

@@ -1,0 +1,30 @@
+using System.Runtime.Serialization.Formatters.Binary;
+using Cyveza.Common.Utility;
+
+namespace Cyveza.PrintingTemplate.LabelifeTemplate
+{
+    //查看、保存模板
+    public class BinarySaver<T>
+    {
+        public virtual bool Save(T obj, string filename)
+        {
+            if (SerializeHelper.WriteToBinaryFile<T>(filename, obj, false))
+            {
+                return true;
+            }
+            return false;
+        }
+
+        public virtual bool Load(string filename, out T obj)
+        {
+            if (SerializeHelper.ReadFromBinaryFile<object>(filename, out var temp))
+            {
+                obj = (T)temp;
+                return true;
+            }
+
+            obj = default(T);
+            return false;
+        }
+    }
+}

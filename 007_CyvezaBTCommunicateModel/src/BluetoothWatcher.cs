@@ -1,0 +1,141 @@
+using InTheHand.Bluetooth;
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+
+namespace Cyveza.BTCommunicate.Model
+{
+    /// <summary>
+    /// Wraps low-energy scanning through a single shared instance; advertisements are reported one
+    /// by one and the scan result is reported as a list.
+    /// </summary>
+    public class BluetoothWatcher
+    {
+        public static BluetoothWatcher Instance { get; } = new BluetoothWatcher();
+
+        public delegate void AdvertisementReceivedDelegate(BTDevice device);
+
+
+        public event AdvertisementReceivedDelegate OnAdvertisementReceived;
+        BluetoothLEScan _scan;
+        CancellationTokenSource _scanTaskCancel;
+        bool _isStop;
+        Task _scanTask;
+
+        public delegate void ScanForDevicesFinishedDelegate(List<BTDevice> devices);
+        public event ScanForDevicesFinishedDelegate OnScanForDevicesFinished;
+
+        List<string> _namePrefixs;
+        private BluetoothWatcher() { }
+        public async Task<bool> GetAvailabilityAsync()
+        {
+            return await InTheHand.Bluetooth.Bluetooth.GetAvailabilityAsync();
+        }
+        public void StartDeviceWatcher(List<string> namePrefixs =null)
+        {
+            try
+            {
+                _namePrefixs = namePrefixs ?? new List<string>();
+                // Removing before adding keeps repeated starts from subscribing the handler twice.
+                InTheHand.Bluetooth.Bluetooth.AdvertisementReceived -= Bluetooth_AdvertisementReceived;
+                InTheHand.Bluetooth.Bluetooth.AdvertisementReceived += Bluetooth_AdvertisementReceived;
+                // Not awaited, so _scan may still be null when ScanForDevices runs or when
+                // StopDeviceWatcher is called soon after.
+                RequestLEScanAsync();
+                ScanForDevices();
+            }
+            catch(Exception)
+            {
+            }
+        }
+        /// <summary>
+        /// The two-second pause between stop and start gives the previous scan time to end; the
+        /// last name prefixes are reused.
+        /// </summary>
+        public async void ReScan()
+        {
+            try
+            {
+                StopDeviceWatcher();
+                await Task.Delay(TimeSpan.FromSeconds(2));
+                StartDeviceWatcher(_namePrefixs);
+            }
+            catch (Exception)
+            {
+            }
+        }
+        public async void RequestLEScanAsync()
+        {
+            BluetoothLEScanOptions options = new BluetoothLEScanOptions();
+            options.KeepRepeatedDevices = false;
+            options.AcceptAllAdvertisements = true ;
+            // Each prefix becomes its own filter; an empty list adds no filters.
+            if(_namePrefixs != null)
+            {
+                foreach (var x in _namePrefixs)
+                {
+                    options.Filters.Add(new BluetoothLEScanFilter() { NamePrefix=x});
+                }
+            }
+            _scan = await InTheHand.Bluetooth.Bluetooth.RequestLEScanAsync(options);
+        }
+
+        private void ScanForDevices()
+        {
+            // Only a task that is still Running blocks a new scan; tasks that have finished or
+            // been cancelled are replaced.
+            if (_scanTask != null && _scanTask.Status == TaskStatus.Running)
+                return;
+            _scanTaskCancel = new CancellationTokenSource();
+            try
+            {
+                _scanTask = InTheHand.Bluetooth.Bluetooth.ScanForDevicesAsync(null, _scanTaskCancel.Token).ContinueWith((task) =>
+                {
+                    // task.Result throws inside the continuation if the scan faulted or was
+                    // cancelled, so the finished event is not raised in those cases.
+                    OnScanForDevicesFinished?.Invoke(task.Result.Select(x => new BTDevice() { Id = x.Id, Name = x.Name, IsConnected = x.Gatt.IsConnected }).ToList());
+                });
+            }
+            catch(Exception)
+            {
+            }
+        }
+
+        public void Active()
+        {
+            ScanForDevices();
+        }
+        private void Bluetooth_AdvertisementReceived(object sender, BluetoothAdvertisingEvent e)
+        {
+            if (e.Device == null)
+                return;
+            // Pads the Id to 12 digits before splitting it into six pairs, for example
+            // "A1B2C3D4E5" becomes "00:A1:B2:C3:D4:E5"; an Id longer than 12 keeps only its first
+            // 12 characters.
+            string mac = (e.Device.Id).PadLeft(12, '0');
+            OnAdvertisementReceived?.Invoke(new BTDevice()
+            {
+                Id = e.Device.Id,
+                Name = e.Device.Name,
+                Rssi = e.Rssi,
+                IsConnected = e.Device.Gatt.IsConnected,
+                MacAddr = string.Join(":", Enumerable.Range(0, 6).Select(i => mac.Substring(i * 2, 2)))
+            });
+        }
+        public void StopDeviceWatcher()
+        {
+            InTheHand.Bluetooth.Bluetooth.AdvertisementReceived -= Bluetooth_AdvertisementReceived;
+            try
+            {
+                _isStop = true;
+                _scanTaskCancel?.Cancel();
+                _scan?.Stop();
+                _scan = null;
+                GC.Collect();
+            }
+            catch (Exception) { }
+        }
+    }
+}
