@@ -1,0 +1,23 @@
+using System;
+using System.Linq;
+
+namespace Cyveza.Examples
+{
+    /// <summary>
+    /// One short example per library, chosen by the first argument.
+    /// </summary>
+    static class Program
+    {
+        static int Main(string[] args)
+        {
+            var rest = args.Skip(1).ToArray();
+            switch (args.FirstOrDefault())
+            {
+                case "translate": return TranslateExample.Run(rest);
+                default:
+                    Console.Error.WriteLine("usage: Cyveza.Examples translate <Dialog|Enum|MainWindow|ToolBox> <key>");
+                    return 1;
+            }
+        }
+    }
+}
