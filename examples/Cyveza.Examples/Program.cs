@@ -14,8 +14,9 @@ namespace Cyveza.Examples
             switch (args.FirstOrDefault())
             {
                 case "translate": return TranslateExample.Run(rest);
+                case "bidi": return BidiExample.Run(rest);
                 default:
-                    Console.Error.WriteLine("usage: Cyveza.Examples translate <Dialog|Enum|MainWindow|ToolBox> <key>");
+                    Console.Error.WriteLine("usage: Cyveza.Examples translate <Dialog|Enum|MainWindow|ToolBox> <key> | bidi <text> [rtl] [mirror]");
                     return 1;
             }
         }
