@@ -118,7 +118,7 @@ namespace Cyveza.BTCommunicate
                     case BTCommuniType.Write:
                         SetWrite(model.Value);
                         break;
-                    case BTCommuniType.DisConnect:
+                    case BTCommuniType.Disconnected:
                         DisConnect();
                         break;
                     default:
@@ -195,7 +195,7 @@ namespace Cyveza.BTCommunicate
             var connect = task.Result;
             var model = new BTCommunicationModel
             {
-                Type = BTCommuniType.Connect,
+                Type = BTCommuniType.Connected,
                 Value = BitConverter.GetBytes(task.Result)
             };
             Send(model);
@@ -210,7 +210,7 @@ namespace Cyveza.BTCommunicate
         {
             var model = new BTCommunicationModel
             {
-                Type = BTCommuniType.DisConnect,
+                Type = BTCommuniType.Disconnected,
             };
             Send(model);
         }
