@@ -15,8 +15,9 @@ namespace Cyveza.Examples
             {
                 case "translate": return TranslateExample.Run(rest);
                 case "bidi": return BidiExample.Run(rest);
+                case "bt-scan": return BtScanExample.Run(rest);
                 default:
-                    Console.Error.WriteLine("usage: Cyveza.Examples translate <Dialog|Enum|MainWindow|ToolBox> <key> | bidi <text> [rtl] [mirror]");
+                    Console.Error.WriteLine("usage: Cyveza.Examples translate <Dialog|Enum|MainWindow|ToolBox> <key> | bidi <text> [rtl] [mirror] | bt-scan [name prefix...]");
                     return 1;
             }
         }
