@@ -1,0 +1,10 @@
+namespace Cyveza.Interface.CommonModel
+{
+    public class Contact
+    {
+    }
+
+    public class ContactGroup
+    {
+    }
+}

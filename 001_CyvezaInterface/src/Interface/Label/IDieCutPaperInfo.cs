@@ -1,0 +1,6 @@
+namespace Cyveza.Interface.Interface.Label
+{
+    public interface IDieCutPaperInfo : IPaper
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Cyveza.Interface.Interface.Presentation
+{
+    public interface IMenu
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace Cyveza.Interface.Interface.Printer
+{
+    public interface IPrinter
+    {
+        string Name { get; }
+    }
+
+    public interface IPrintHistory
+    {
+    }
+}

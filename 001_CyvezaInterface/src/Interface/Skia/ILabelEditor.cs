@@ -1,0 +1,14 @@
+namespace Cyveza.Interface.Interface.Skia
+{
+    public interface ILabelObjectFrame
+    {
+    }
+
+    public interface ILabelEditor
+    {
+    }
+
+    public interface ILabelEditorControl
+    {
+    }
+}

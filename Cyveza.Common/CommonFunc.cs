@@ -1,0 +1,56 @@
+using System;
+using System.Management;
+using System.Security.Cryptography;
+
+namespace Cyveza.Common
+{
+    public static class CommonFunc
+    {
+        public static string CreateMD5(byte[] data)
+        {
+            return Convert.ToHexString(MD5.HashData(data ?? new byte[0]));
+        }
+
+        /// <summary>
+        /// Now in China Standard Time (UTC+8), the server's clock.
+        /// </summary>
+        public static DateTime GetBeiJingTime()
+        {
+            return DateTime.SpecifyKind(DateTime.UtcNow.AddHours(8), DateTimeKind.Unspecified);
+        }
+
+        /// <summary>
+        /// The machine's UUID (Win32_ComputerSystemProduct); empty when WMI gives none.
+        /// </summary>
+        public static string GetSystemUUID()
+        {
+            using (var searcher = new ManagementObjectSearcher("SELECT UUID FROM Win32_ComputerSystemProduct"))
+                foreach (ManagementBaseObject product in searcher.Get())
+                    return product["UUID"] as string ?? string.Empty;
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Manufacturer and model of the computer (Win32_ComputerSystem); null entries when WMI
+        /// gives none.
+        /// </summary>
+        public static string[] GetManufacturerInfo()
+        {
+            var info = new string[2];
+            using (var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_ComputerSystem"))
+                foreach (ManagementBaseObject system in searcher.Get())
+                {
+                    info[0] = system["Manufacturer"]?.ToString();
+                    info[1] = system["Model"]?.ToString();
+                    break;
+                }
+            return info;
+        }
+
+        public static string GetWindowsVersion(out Version version)
+        {
+            version = Environment.OSVersion.Version;
+            return Environment.OSVersion.VersionString;
+        }
+    }
+}
