@@ -16,8 +16,9 @@ namespace Cyveza.Examples
                 case "translate": return TranslateExample.Run(rest);
                 case "bidi": return BidiExample.Run(rest);
                 case "bt-scan": return BtScanExample.Run(rest);
+                case "counter": return CounterExample.Run(rest);
                 default:
-                    Console.Error.WriteLine("usage: Cyveza.Examples translate <Dialog|Enum|MainWindow|ToolBox> <key> | bidi <text> [rtl] [mirror] | bt-scan [name prefix...]");
+                    Console.Error.WriteLine("usage: Cyveza.Examples translate <Dialog|Enum|MainWindow|ToolBox> <key> | bidi <text> [rtl] [mirror] | bt-scan [name prefix...] | counter <style> <start> <increment> <pages> [prefix] [suffix] [zeros]");
                     return 1;
             }
         }

@@ -37,10 +37,10 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
 
         public override object Clone()
         {
-            // Index is not copied, so the clone starts at 0.
             return new ColumnInfo(this.ColumnWidth.Value)
             {
                 Name = this.Name,
+                Index = this.Index,
                 MinColumnWidth = (CyvezaPixcelMM)this.MinColumnWidth.Clone()
             };
         }
