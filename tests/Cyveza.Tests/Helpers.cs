@@ -6,6 +6,16 @@ namespace Cyveza.Tests
     static class Helpers
     {
         /// <summary>
+        /// Points the program's data folders at fresh temporary ones before any test runs.
+        /// </summary>
+        [System.Runtime.CompilerServices.ModuleInitializer]
+        internal static void UseTemporaryDataFolders()
+        {
+            Cyveza.Interface.GlobalDefine.LocalDataConfigDir = TempFolder();
+            Cyveza.Interface.GlobalDefine.ConfigDir = TempFolder();
+        }
+
+        /// <summary>
         /// The built program of a numbered part, in the configuration the tests were built in.
         /// </summary>
         public static string ProgramPath(string part, string assembly)
