@@ -440,7 +440,7 @@ namespace Cyveza.PrintingTemplate
             {
                 return Symbology.EAN13;
             }
-            return Symbology.Code128A;
+            return Symbology.Code128;
         }
 
         bool GetShowText(string controlName, List<string> lines)
