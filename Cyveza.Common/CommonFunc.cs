@@ -1,5 +1,8 @@
 using System;
+using System.IO;
 using System.Management;
+using System.Threading;
+using Cyveza.Log;
 using System.Security.Cryptography;
 
 namespace Cyveza.Common
@@ -51,6 +54,66 @@ namespace Cyveza.Common
         {
             version = Environment.OSVersion.Version;
             return Environment.OSVersion.VersionString;
+        }
+    
+        /// <summary>
+        /// Runs the action on the thread pool; an exception it throws goes to onError, or to the
+        /// debug log.
+        /// </summary>
+        public static void RunOnThreadPool(Action action, Action<Exception> onError = null)
+        {
+            ThreadPool.QueueUserWorkItem(_ =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception ex)
+                {
+                    if (onError != null)
+                        onError(ex);
+                    else
+                        DebugLogger.Instance.Log($"RunOnThreadPool: {ex}");
+                }
+            });
+        }
+
+        /// <summary>
+        /// Copies the folder's files and subfolders into the destination, replacing files there.
+        /// </summary>
+        public static void CopyDir(string sourceDir, string destinationDir)
+        {
+            Directory.CreateDirectory(destinationDir);
+            foreach (var file in Directory.GetFiles(sourceDir))
+                File.Copy(file, Path.Combine(destinationDir, Path.GetFileName(file)), true);
+            foreach (var dir in Directory.GetDirectories(sourceDir))
+                CopyDir(dir, Path.Combine(destinationDir, Path.GetFileName(dir)));
+        }
+
+        /// <summary>
+        /// Leaves the folder existing and empty.
+        /// </summary>
+        public static void ClearDir(string dir)
+        {
+            if (Directory.Exists(dir))
+                Directory.Delete(dir, true);
+            Directory.CreateDirectory(dir);
+        }
+
+        /// <summary>
+        /// ClearDir, reporting success instead of throwing.
+        /// </summary>
+        public static bool TryClearDir(string dir)
+        {
+            try
+            {
+                ClearDir(dir);
+                return true;
+            }
+            catch (Exception)
+            {
+                return false;
+            }
         }
     }
 }

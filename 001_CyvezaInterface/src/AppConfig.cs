@@ -121,6 +121,16 @@ namespace Cyveza.Interface
                 DebugLogger.Instance.CanLog = value;
             }
         }
+        /// <summary>
+        /// The cloud catalogue server (SaasApi).
+        /// </summary>
+        public string SaasHost { get; set; } = "https://cloud.example/api-v1.0";
+
+        /// <summary>
+        /// The server of the v3 paper and template catalogue (SaasApi).
+        /// </summary>
+        public string SaasHostPaper { get; set; } = "https://paper.example";
+
         public bool DirectConnection
         {
             get; set;

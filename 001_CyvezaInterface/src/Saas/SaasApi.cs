@@ -18,8 +18,8 @@ namespace Cyveza.Interface.Saas
     public class SaasApi
     {
         private static AuthenticationHeaderValue _token;
-        private readonly string _saasHost = $"https://cloud.example/api-v1.0";
-        private readonly string _saasHostPaper = $"https://paper.example";
+        private readonly string _saasHost = AppConfig.Default.SaasHost;
+        private readonly string _saasHostPaper = AppConfig.Default.SaasHostPaper;
 
         private readonly string _tokenApi = $"/base/login/token"; //获取token
         private readonly string _latestVersionApi = $"/base/lablife/latestVersion"; //获取强制更新模式

@@ -917,8 +917,8 @@ namespace Cyveza.Printer.Config
             if (!groupId.HasValue) 
             {
                 string file = Path.Combine(printerDir, _paperDetails ?? "");
-                BinarySaver<List<PaperModelV3>> binarySaver = new BinarySaver<List<PaperModelV3>>();
-                binarySaver.Save(papers, file, true);
+                BinarySaver<List<PaperModelV3>> allSaver = new BinarySaver<List<PaperModelV3>>();
+                allSaver.Save(papers, file, true);
 
                 return;
             }
