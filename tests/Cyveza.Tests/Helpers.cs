@@ -26,6 +26,21 @@ namespace Cyveza.Tests
             return Path.Combine(root, part, "bin", configuration, "net10.0", assembly + ".dll");
         }
 
+        /// <summary>
+        /// Waits up to ten seconds for the condition.
+        /// </summary>
+        public static bool Eventually(Func<bool> condition)
+        {
+            var until = DateTime.UtcNow.AddSeconds(10);
+            while (!condition())
+            {
+                if (DateTime.UtcNow > until)
+                    return false;
+                System.Threading.Thread.Sleep(50);
+            }
+            return true;
+        }
+
         public static string TempFolder()
         {
             string path = Path.Combine(Path.GetTempPath(), "cyveza-tests-" + Guid.NewGuid().ToString("N"));

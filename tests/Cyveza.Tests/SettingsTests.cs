@@ -12,6 +12,7 @@ using Xunit;
 
 namespace Cyveza.Tests
 {
+    [Collection("AppConfig")]
     public class SettingsTests
     {
         [Fact]
