@@ -18,10 +18,6 @@ namespace Cyveza.Common
         public static CyvezaColor Black => new CyvezaColor(255, 0, 0, 0) { GrayScale = 1f };
         public static CyvezaColor White => new CyvezaColor(255, 255, 255, 255);
 
-        public CyvezaColor()
-        {
-        }
-
         public CyvezaColor(byte a, byte r, byte g, byte b)
         {
             A = a;

@@ -8,10 +8,6 @@ namespace Cyveza.Common
         public float Width { get; set; }
         public float Height { get; set; }
 
-        public CyvezaSize()
-        {
-        }
-
         public CyvezaSize(float width, float height)
         {
             Width = width;
@@ -31,16 +27,6 @@ namespace Cyveza.Common
         public float X { get; set; }
         public float Y { get; set; }
 
-        public CyvezaPoint()
-        {
-        }
-
-        public CyvezaPoint(float x, float y)
-        {
-            X = x;
-            Y = y;
-        }
-
         public object Clone() => MemberwiseClone();
 
         public override bool Equals(object obj) => obj is CyvezaPoint other && other.X == X && other.Y == Y;
@@ -55,18 +41,6 @@ namespace Cyveza.Common
         public float Y { get; set; }
         public float Width { get; set; }
         public float Height { get; set; }
-
-        public CyvezaRect()
-        {
-        }
-
-        public CyvezaRect(float x, float y, float width, float height)
-        {
-            X = x;
-            Y = y;
-            Width = width;
-            Height = height;
-        }
 
         public object Clone() => MemberwiseClone();
 

@@ -43,10 +43,6 @@ namespace Cyveza.Common
     {
         public T Value { get; set; }
 
-        public CyvezaPixcelMM()
-        {
-        }
-
         public CyvezaPixcelMM(T mm)
         {
             Value = mm;

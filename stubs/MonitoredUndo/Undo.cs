@@ -29,7 +29,7 @@ namespace MonitoredUndo
         /// <summary>
         /// The undo root of a document object, made on first use.
         /// </summary>
-        public UndoRoot this[object root] => _roots.GetValue(root, r => new UndoRoot(r));
+        public UndoRoot this[object root] => _roots.GetValue(root, r => new UndoRoot());
     }
 
     /// <summary>
@@ -70,13 +70,6 @@ namespace MonitoredUndo
         ChangeSet _batch;
         bool _consolidate;
         int _batchDepth;
-
-        internal UndoRoot(object root)
-        {
-            Root = root;
-        }
-
-        public object Root { get; }
 
         /// <summary>
         /// The change sets that Undo would take back, newest first.
