@@ -16,12 +16,9 @@ namespace InTheHand.Bluetooth
     public enum GattCharacteristicProperties
     {
         None = 0,
-        Broadcast = 1,
-        Read = 2,
         WriteWithoutResponse = 4,
         Write = 8,
         Notify = 16,
-        Indicate = 32,
     }
 
     public struct BluetoothUuid

@@ -65,7 +65,6 @@ namespace InTheHand.Net.Bluetooth
 
     public enum RadioMode
     {
-        PowerOff,
         Connectable,
         Discoverable,
     }
