@@ -52,7 +52,7 @@ namespace Cyveza.PrintingTemplate
             SetTextObjects(label, lines, maxWidth);
 
             //获取XRPictureBox
-            SetImageObjects(label, lines, Path.GetDirectoryName(infile), maxWidth);
+            SetImageObjects(label, lines, Path.GetDirectoryName(Path.GetFullPath(infile)), maxWidth);
 
             //获取XRBarCode
             SetBarCodeObjects(label, lines, maxWidth);
@@ -106,7 +106,7 @@ namespace Cyveza.PrintingTemplate
             image.Name = GetControlName(imgName, controlLines);
 
             //image
-            var imgs = Directory.GetFiles(resouceDir, image.Name + ".*");
+            var imgs = string.IsNullOrEmpty(image.Name) ? new string[0] : Directory.GetFiles(resouceDir, image.Name + ".*");
             if (imgs.Length > 0)
             {
                 image.ImageSaver.Item = imgs.First();
@@ -250,7 +250,7 @@ namespace Cyveza.PrintingTemplate
 
         FontSaver GetControlFont(string controlName, List<string> lines)
         {
-            string font_pattern = @$"{controlName}.Font(\s*)=.+""(?<fontName>.+)""(\s*),(\s*)(?<val>\d+)";
+            string font_pattern = @$"{controlName}.Font(\s*)=.+""(?<fontName>.+)""(\s*),(\s*)(?<val>\d+(\.?\d*))";
             var valueLine = lines.FirstOrDefault(x => Regex.IsMatch(x, font_pattern));
             if (!string.IsNullOrEmpty(valueLine))
             {
@@ -270,7 +270,7 @@ namespace Cyveza.PrintingTemplate
                 var match = Regex.Match(valueLine, size_pattern);
                 var width = System.Convert.ToSingle(match.Groups["x"].Value);
                 var height = System.Convert.ToSingle(match.Groups["y"].Value);
-                return new Size((width / scale) - padding.Point.X, height / scale - padding.Point.Y);
+                return new Size((width / scale) - padding.Point.X - padding.Size.Width, height / scale - padding.Point.Y - padding.Size.Height);
             }
 
             return new Size();
@@ -429,6 +429,7 @@ namespace Cyveza.PrintingTemplate
                         label.LabelObjects.Add(obj);
                     }
                 }
+                label.LabelObjects.AddRange(old.Except(label.LabelObjects));
             }
         }
 
@@ -480,7 +481,7 @@ namespace Cyveza.PrintingTemplate
 
         VerticalAlignment GetTextVAlignment(string controlName, List<string> lines)
         {
-            VerticalAlignment valignment = VerticalAlignment.Center;
+            VerticalAlignment valignment = VerticalAlignment.Top;
             string pattern = @$"{controlName}.TextAlignment(\s*)=(\s*)(?<val>.+)";
             var valueLine = lines.FirstOrDefault(x => Regex.IsMatch(x, pattern));
             if (!string.IsNullOrEmpty(valueLine))
@@ -493,6 +494,10 @@ namespace Cyveza.PrintingTemplate
                 else if (align.Contains("Bottom".ToLower()))
                 {
                     valignment = VerticalAlignment.Bottom;
+                }
+                else
+                {
+                    valignment = VerticalAlignment.Center;
                 }
             }
             return valignment;

@@ -26,6 +26,9 @@ namespace Cyveza.Tests
             File.WriteAllText(Path.Combine(folder, "bad.bin"), "text");
             Assert.False(saver.Load(Path.Combine(folder, "bad.bin"), out var bad));
             Assert.Null(bad);
+            new BinarySaver<ImageSaver>().Save(new ImageSaver(), Path.Combine(folder, "image.bin"));
+            Assert.False(saver.Load(Path.Combine(folder, "image.bin"), out var other));
+            Assert.Null(other);
             Assert.False(saver.Save(new FontSaver(), Path.Combine(folder, "no", "such", "folder.bin")));
         }
     }

@@ -17,9 +17,9 @@ namespace Cyveza.PrintingTemplate.LabelifeTemplate
 
         public virtual bool Load(string filename, out T obj)
         {
-            if (SerializeHelper.ReadFromBinaryFile<object>(filename, out var temp))
+            if (SerializeHelper.ReadFromBinaryFile<T>(filename, out var temp))
             {
-                obj = (T)temp;
+                obj = temp;
                 return true;
             }
 
