@@ -64,6 +64,10 @@ namespace Cyveza.Tests
                 var material = details.GetMaterials("en-US", "42").Single();
                 Assert.Equal(("Star", "m1"), (material.materialName, material.materialGroupId));
                 Assert.Empty(details.GetMaterials("en-US", "43"));
+                server.Json("labelife/materialUpload/materialGroupListByPC", new[] { new { id = "p1", materialGroupSort = 1, secondMaterialGroups = new[] { new { id = "p2" } } } });
+                details.UpdateMaterial(3, "42").Wait();
+                Assert.Equal("p2", details.GetMaterialGroupsByPC("en-US", "42").Single().secondMaterialGroups.Single().id);
+                Assert.Equal("Star", details.GetMaterials("en-US", "42").Single().materialName);
                 Assert.Equal("Frames", details.GetFrameGroups("en-US").Single().frameGroupName);
                 Assert.Equal("Moon", details.GetMaterials("m1").Result.Single().materialName);
                 Assert.Equal("Gold", details.GetFrames("f1").Result.Single().frameName);

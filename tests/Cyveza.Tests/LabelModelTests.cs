@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Cyveza.Common;
+using Cyveza.Common.Enum;
 using Cyveza.Interface.AML;
 using Cyveza.Interface.DataImport;
 using Cyveza.Interface.Interface.DataImport;
@@ -22,6 +24,8 @@ namespace Cyveza.Tests
         [InlineData("UpperLetter", 65, 1, 2, "No.0C#")]
         [InlineData("UpperLetter", 65, 1, 26, "No.0A#")]
         [InlineData("LowerLetter", 97, 1, 0, "No.0a#")]
+        [InlineData("Hex", 1, 0.5, 1, "No.001#")]
+        [InlineData("Number", 1, 0.5, 1, "No.0001.5#")]
         public void CounterTextFollowsStyleZerosAndAffixes(string style, double start, double increment, int index, string expected)
         {
             var counter = new CounterInfo(true, true, "No.", "#", start, increment, true, style == "Number" ? 3 : 1, 1, index, style);
@@ -32,6 +36,18 @@ namespace Cyveza.Tests
         public void CounterWithoutStyleOrExtrasShowsTheBareValue()
         {
             Assert.Equal("7", new CounterInfo(false, false, "No.", "#", 1, 2, false, 3, 1, 3, null).ToString());
+        }
+
+        [Fact]
+        public void BorderCloneCopiesItsValuesAndTakesAMissingColourOrThickness()
+        {
+            var border = new BorderInfo(new CyvezaColor(255, 1, 2, 3), new CyvezaPixcelMM(0.5f), DashPattern.Solid);
+            var clone = (BorderInfo)border.Clone();
+            Assert.Equal(border, clone);
+            Assert.NotSame(border.Color, clone.Color);
+            var bare = (BorderInfo)new BorderInfo().Clone();
+            Assert.Equal(CyvezaColor.Black, bare.Color);
+            Assert.Null(bare.BorderThickness);
         }
 
         [Fact]

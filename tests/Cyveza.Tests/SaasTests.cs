@@ -60,6 +60,8 @@ namespace Cyveza.Tests
                 Assert.Contains(log, l => l.StartsWith("GET /lifemaster/api/material/paper?") && l.EndsWith("sn=SN-1 lang=en-US"));
                 Assert.Contains(log, l => l.StartsWith("GET /lifemaster/api/material/template?") && l.EndsWith("sn=SN-2 lang=fr-FR"));
 
+                server.Json("labelife/tagManagement/sizeList", null);
+                Assert.Null(api.GetPaperModel(1).Result);
                 Assert.Null(api.GetSNList("42").Result);
                 Assert.Null(api.GetMaterialListByPCModel("m").Result);
                 server.Json("lifemaster/api/material/paper", new object[0]);
@@ -101,6 +103,11 @@ namespace Cyveza.Tests
                 server.Refuse("base/feedback/saveFeedbackByPc");
                 Assert.False(api.Events(new EventsReportedModel("7", new[] { "x" })).Result);
                 Assert.False(api.UploadFeedback(new FeedbackModel(), null).Result);
+                // The server fails the crash form (it can't store it): no answer, so false.
+                string form = Path.Combine(server.Data, "posted", "labelife_crashLogs_logReport.txt");
+                File.Delete(form);
+                Directory.CreateDirectory(form);
+                Assert.False(api.CrashReport(picture, "ABC").Result);
             }
         }
 

@@ -178,6 +178,8 @@ namespace Cyveza.Interface.AML
         {
             this.DataStoreList = new DataStoreList();
             this.DataStoreList.CollectionChanged += DataStoreListOnCollectionChanged;
+            this.Labels.OnAddedLabel += LabelsOnAddedLabel;
+            this.Labels.OnRemoveLabel += LabelsOnRemoveLabel;
             this.SaveTime = DateTime.Now;
         }
 
@@ -190,9 +192,9 @@ namespace Cyveza.Interface.AML
         {
             if (labels != null)
             {
-                // This replaces the empty list made by the field initializer. The hooks are
-                // attached here, so labels added later through this list go through
-                // LabelsOnAddedLabel.
+                // This replaces the empty list made by the field initializer, whose hooks the
+                // base constructor attached. They are attached to this list here, so labels added
+                // later through it go through LabelsOnAddedLabel.
                 this.Labels = labels;
                 this.Labels.OnAddedLabel += LabelsOnAddedLabel;
                 this.Labels.OnRemoveLabel += LabelsOnRemoveLabel;

@@ -54,14 +54,22 @@ namespace Cyveza.Interface.LabelApi
                     Remove(e.OldItems);
                     Add(e.NewItems);
                     break;
-                // On Reset OldItems is null, so clearing the list raises no remove events and its
-                // labels keep their objects.
+                // Clear removes the labels one by one (ClearItems), so Reset is not raised here.
                 case NotifyCollectionChangedAction.Reset:
                     Remove(e.OldItems);
                     break;
                 case NotifyCollectionChangedAction.Move:
                     break;
             }
+        }
+
+        /// <summary>
+        /// Removes the labels one by one, so each raises OnRemoveLabel and loses its objects; a
+        /// Reset would carry no old items.
+        /// </summary>
+        protected override void ClearItems()
+        {
+            this.RemoveAll();
         }
 
         /// <summary>

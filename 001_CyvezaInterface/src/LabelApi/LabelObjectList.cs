@@ -1,3 +1,4 @@
+using Cyveza.Common.Extention;
 using Cyveza.Interface.Extention;
 using Cyveza.Interface.Interface.Label;
 using System;
@@ -59,7 +60,7 @@ namespace Cyveza.Interface.LabelApi
                     Add(e.NewItems);
                     break;
 
-                // Reset carries no OldItems, so Clear raises no per-element remove events.
+                // Clear removes the elements one by one (ClearItems), so Reset is not raised here.
                 case NotifyCollectionChangedAction.Reset:
                     Remove(e.OldItems);
                     break;
@@ -71,6 +72,15 @@ namespace Cyveza.Interface.LabelApi
                     break;
             }
             IsCollectionChanging = false;
+        }
+
+        /// <summary>
+        /// Removes the elements one by one, so each raises OnRemoveLabelObject; a Reset would
+        /// carry no old items.
+        /// </summary>
+        protected override void ClearItems()
+        {
+            this.RemoveAll();
         }
 
         private void Remove(System.Collections.IList items)

@@ -14,6 +14,7 @@ namespace Cyveza.Interface.Saas
         public static DeviceStartup Instance { get; } = new DeviceStartup();
         private readonly DateTime _startupTime;
         private bool _isIng;
+        private readonly object _gate = new object();
 
         /// <summary>
         /// Finished session lengths are kept in this file until the service accepts them.
@@ -67,12 +68,15 @@ namespace Cyveza.Interface.Saas
         {
             // _isIng lets only one upload run at a time. Every path through the worker clears it
             // again.
-            if (_isIng)
+            lock (_gate)
             {
-                return;
-            }
+                if (_isIng)
+                {
+                    return;
+                }
 
-            _isIng = true;
+                _isIng = true;
+            }
             CommonFunc.RunOnThreadPool(() =>
             {
                 if (Load(out var list))

@@ -115,7 +115,7 @@ namespace Cyveza.Interface.Saas
             var param = new Dictionary<string, string>() { { "langId", langid.ToString() }, { "limit", int.MaxValue.ToString()} };
             var model = await new HttpHelper(true).GetJsonObjectAsync<SaasModel<SaasPageModel<PaperModel>>>(new Uri(_saasHost + _getPapersApi), param);
 
-            if (model != null && model.data.total > model.data.records.Count)
+            if (model?.data?.records != null && model.data.total > model.data.records.Count)
             {
                 param["limit"] = model.data.total.ToString();
                 model = await new HttpHelper(true).GetJsonObjectAsync<SaasModel<SaasPageModel<PaperModel>>>(new Uri(_saasHost + _getPapersApi), param);
@@ -280,7 +280,7 @@ namespace Cyveza.Interface.Saas
             if (string.IsNullOrEmpty(model?.data))
                 return false;
 
-            return (await helper.UploadForm<CrashReport, SaasModel<object>>(new Uri(_saasHost + _crashReportApi), new CrashReport { md5 = md5, logsUrl = model.data })).IsSuccess;
+            return (await helper.UploadForm<CrashReport, SaasModel<object>>(new Uri(_saasHost + _crashReportApi), new CrashReport { md5 = md5, logsUrl = model.data }))?.IsSuccess == true;
         }
 
         public async Task<List<SNModel>> GetSNList(string printerId)

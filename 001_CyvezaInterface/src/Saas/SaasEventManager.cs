@@ -27,6 +27,11 @@ namespace Cyveza.Interface.Saas
         private System.Timers.Timer _timer;
         private bool _isClose;
         private ConcurrentBag<SaasEvent> _events;
+        /// <summary>
+        /// Guards the events' timestamp lists, which Add writes while a report reads or replaces
+        /// them.
+        /// </summary>
+        private readonly object _gate = new object();
 
         private readonly string _saveFileName = Path.Combine(GlobalDefine.LocalDataConfigDir, "SaasEvent");
         /// <summary>
@@ -64,7 +69,8 @@ namespace Cyveza.Interface.Saas
 
         private void Save()
         {
-            new BinarySaver<List<SaasEvent>>().Save(_events.ToList(), _saveFileName, true);
+            lock (_gate)
+                new BinarySaver<List<SaasEvent>>().Save(_events.ToList(), _saveFileName, true);
         }
 
         /// <summary>
@@ -73,17 +79,20 @@ namespace Cyveza.Interface.Saas
         /// </summary>
         public void Add(string id)
         {
-            var e = _events.FirstOrDefault(x => x.Id == id);
-            if (e == null)
+            lock (_gate)
             {
-                e = new SaasEvent
+                var e = _events.FirstOrDefault(x => x.Id == id);
+                if (e == null)
                 {
-                    Id = id
-                };
-                _events.Add(e);
-            }
+                    e = new SaasEvent
+                    {
+                        Id = id
+                    };
+                    _events.Add(e);
+                }
 
-            e.Time.Add(CommonFunc.GetBeiJingTime().ToNormalString());
+                e.Time.Add(CommonFunc.GetBeiJingTime().ToNormalString());
+            }
         }
 
         public void Add(SaasEvents saasEvent)
@@ -139,13 +148,16 @@ namespace Cyveza.Interface.Saas
 
                 if (count > 0)
                 {
-                    var model = new EventsReportedModel(saasEvent.Id, saasEvent.Time.Take(count));
+                    EventsReportedModel model;
+                    lock (_gate)
+                        model = new EventsReportedModel(saasEvent.Id, saasEvent.Time.Take(count));
 
                     if (await api.Events(model))
                     {
                         // Timestamps are removed only after the server accepts them. A failed
                         // batch stays queued for a later round.
-                        saasEvent.Time = saasEvent.Time.Skip(count).ToList();
+                        lock (_gate)
+                            saasEvent.Time = saasEvent.Time.Skip(count).ToList();
                     }
                 }
             }

@@ -85,7 +85,7 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
         public override object Clone()
         {
             // Color and thickness are cloned, so changes to the copy do not reach this border.
-            return new BorderInfo((CyvezaColor)Color.Clone(), (CyvezaPixcelMM)BorderThickness.Clone(), DashPattern);
+            return new BorderInfo((CyvezaColor)Color?.Clone(), (CyvezaPixcelMM)BorderThickness?.Clone(), DashPattern);
         }
 
 

@@ -189,16 +189,16 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
 
                         // Hex output is kept within 0xFF by wrapping the index.
                         int maxValue = Convert.ToInt32("FF", 16);//限制0xff以内
-                        if ((ushort)Convert.ToInt32(value) > maxValue)
+                        if ((ushort)(int)Convert.ToDouble(value) > maxValue)
                         {
                             // Wrap length is 255 divided by the step; example: step 10 gives 26
                             // values before it restarts from Start.
                             var raisem = Math.Ceiling(maxValue / Increment);
                             value = (Start + Increment * (IndexInGroup % raisem)).ToString();
                         }
-                        // Convert.ToInt32 on the string throws when the value has a fraction, such
-                        // as Increment 0.5.
-                        value = Convert.ToString(Convert.ToInt32(value), 16).ToUpper();
+                        // A value with a fraction, such as from Increment 0.5, is cut to its whole
+                        // part.
+                        value = Convert.ToString((int)Convert.ToDouble(value), 16).ToUpper();
                         // Always at least two hex digits, so 7 becomes 07.
                         value = value.PadLeft(2, '0');
 
@@ -210,12 +210,12 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
                     case CounterNumStyles.Oct:
                         // Octal output is kept within 77 octal, which is 63.
                         int octValue = Convert.ToInt32("77", 8);
-                        if ((ushort)Convert.ToInt32(value) > octValue)
+                        if ((ushort)(int)Convert.ToDouble(value) > octValue)
                         {
                             var raisem = Math.Ceiling(octValue / Increment);
                             value = (Start + Increment * (IndexInGroup % raisem)).ToString();
                         }
-                        value = Convert.ToString(Convert.ToInt32(value), 8).ToUpper();
+                        value = Convert.ToString((int)Convert.ToDouble(value), 8).ToUpper();
                         value = value.PadLeft(2, '0');
                         break;
                     // Here the value is taken as a character code, compared against the code of Z
@@ -223,20 +223,20 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
                     case CounterNumStyles.UpperLetter:
                     case CounterNumStyles.LowerLetter:
                         var raisemax = NumStyle.Contains(CounterNumStyles.UpperLetter.ToString()) ? 'Z' : 'z';
-                        if ((ushort)Convert.ToInt32(value) > raisemax)
+                        if ((ushort)(int)Convert.ToDouble(value) > raisemax)
                         {
                             // Wraps after 26 letters divided by the step.
                             var raisem = Math.Ceiling(26.00 / Increment);
                             value = (Start + Increment * (IndexInGroup % raisem)).ToString();
                         }
                         // Example: a value of 65 shows as A.
-                        char tempVal = (char)Convert.ToInt32(value);
+                        char tempVal = (char)(int)Convert.ToDouble(value);
                         value = tempVal.ToString();
                         break;
                     case CounterNumStyles.Number:
                         // Plain numbers wrap to stay at most three digits.
                         int maxValue2 = 999;
-                        if ((ushort)Convert.ToInt32(value) > maxValue2)
+                        if ((ushort)(int)Convert.ToDouble(value) > maxValue2)
                         {
                             var raisem = Math.Ceiling(maxValue2 / Increment);
                             value = (Start + Increment * (IndexInGroup % raisem)).ToString();

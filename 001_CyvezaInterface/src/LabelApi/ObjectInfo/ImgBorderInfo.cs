@@ -98,7 +98,8 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
         {
             GetImageBuffer(delegate (byte[] bytes)
             {
-                SKBitmap sKBitmap = SKBitmap.Decode(SKData.CreateCopy(bytes));
+                using SKData data = SKData.CreateCopy(bytes);
+                using SKBitmap sKBitmap = SKBitmap.Decode(data);
                 foreach (BorderClipInfo clipInfo in _clipInfos)
                 {
                     // Clip coordinates are cut down to whole pixels; X 10.7 with Width 5.6 becomes
@@ -107,7 +108,9 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
                     clipInfo.Bitmap = new SKBitmap((int)clipInfo.Width, (int)clipInfo.Height);
                     sKBitmap.ExtractSubset(clipInfo.Bitmap, sKRectI);
                     // An inverted copy of each piece is kept next to the normal one.
-                    clipInfo.ReversedBitmap = Cyveza.Common.Extention.SixLaborsExtention.Invert(clipInfo.Bitmap.ToBitmap()).ToSKBitmap();
+                    using var bitmap = clipInfo.Bitmap.ToBitmap();
+                    using var reversed = Cyveza.Common.Extention.SixLaborsExtention.Invert(bitmap);
+                    clipInfo.ReversedBitmap = reversed.ToSKBitmap();
                 }
                 IsInit = true;
             });

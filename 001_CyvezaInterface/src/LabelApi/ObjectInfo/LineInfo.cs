@@ -95,11 +95,10 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
             {
                 if (LineType.Equals(lineInfo.LineType) && StrokeWidth.Equals(lineInfo.StrokeWidth))
                 {
-                    // A null point on this side matches any point on the other side, so Equals is
-                    // not symmetric.
-                    if ((object)PointA == null || ((object)PointA).Equals(lineInfo.PointA))
+                    // A null point equals only a null point.
+                    if (Equals(PointA, lineInfo.PointA))
                     {
-                        if ((object)PointB == null || ((object)PointB).Equals(lineInfo.PointB))
+                        if (Equals(PointB, lineInfo.PointB))
                         {
                             return true;
                         }

@@ -52,6 +52,7 @@ namespace Cyveza.Printer.Config
         private string _frameGroupDetails = "FrameGroupDetails";
         private string _materialDetails = "MaterialDetails";
         private string _materialGroupDetails = "MaterialGroupDetails";
+        private string _materialGroupByPCDetails = "MaterialGroupByPCDetails";
 
         private string _templateDir = "Templates";
         private string _templateImageDir = "TemplateImages";
@@ -719,9 +720,9 @@ namespace Cyveza.Printer.Config
                 if (langId == 0)
                     return;
 
-                // This file name is the same one SaveMaterial uses for MaterialGroup lists, but
-                // this call writes MaterialGroupByPC straight into the live cache.
-                string saveFile = Path.Combine(GlobalDefine.LocalDataConfigDir, _cyvezaDetailsDir, Setting.Instance.Culture, _materialGroupDetails);
+                // This call writes MaterialGroupByPC straight into the live cache, in a file of its
+                // own beside the MaterialGroup list that SaveMaterial writes.
+                string saveFile = Path.Combine(GlobalDefine.LocalDataConfigDir, _cyvezaDetailsDir, Setting.Instance.Culture, _materialGroupByPCDetails);
                 if (File.Exists(saveFile))
                 {
                     File.Delete(saveFile);
@@ -766,7 +767,7 @@ namespace Cyveza.Printer.Config
         /// </summary>
         public List<MaterialGroupByPC> GetMaterialGroupsByPC(string culture, string printerid)
         {
-            var details = LoadDetails<MaterialGroupByPC>(culture, _materialGroupDetails, out var configDir);
+            var details = LoadDetails<MaterialGroupByPC>(culture, _materialGroupByPCDetails, out var configDir);
             details = details ?? new List<MaterialGroupByPC>();
 
             if (string.IsNullOrEmpty(printerid))
@@ -817,13 +818,14 @@ namespace Cyveza.Printer.Config
         {
             try
             {
+                bool saved = true;
                 foreach (var printer in printers)
                 {
-                    await SavePaperV3(api, langCode, tempCultureDir, printer?.Name);
-                    await SaveTemplateV3(api, printer?.Name, langCode, tempCultureDir);
+                    saved &= await SavePaperV3(api, langCode, tempCultureDir, printer?.Name);
+                    saved &= await SaveTemplateV3(api, printer?.Name, langCode, tempCultureDir);
 
                 }
-                return true;
+                return saved;
 
             }
             catch (Exception)
