@@ -38,11 +38,13 @@ namespace Cyveza.BTCommunicate.Model
             try
             {
                 _namePrefixs = namePrefixs ?? new List<string>();
+                _isStop = false;
                 // Removing before adding keeps repeated starts from subscribing the handler twice.
                 InTheHand.Bluetooth.Bluetooth.AdvertisementReceived -= Bluetooth_AdvertisementReceived;
                 InTheHand.Bluetooth.Bluetooth.AdvertisementReceived += Bluetooth_AdvertisementReceived;
                 // Not awaited, so _scan may still be null when ScanForDevices runs or when
-                // StopDeviceWatcher is called soon after.
+                // StopDeviceWatcher is called soon after; a scan that arrives after a stop is
+                // stopped at once.
                 RequestLEScanAsync();
                 ScanForDevices();
             }
@@ -79,14 +81,24 @@ namespace Cyveza.BTCommunicate.Model
                     options.Filters.Add(new BluetoothLEScanFilter() { NamePrefix=x});
                 }
             }
-            _scan = await InTheHand.Bluetooth.Bluetooth.RequestLEScanAsync(options);
+            try
+            {
+                var scan = await InTheHand.Bluetooth.Bluetooth.RequestLEScanAsync(options);
+                if (_isStop)
+                    scan?.Stop();
+                else
+                    _scan = scan;
+            }
+            catch (Exception)
+            {
+            }
         }
 
         private void ScanForDevices()
         {
-            // Only a task that is still Running blocks a new scan; tasks that have finished or
+            // Only a scan that has not completed blocks a new scan; scans that have finished or
             // been cancelled are replaced.
-            if (_scanTask != null && _scanTask.Status == TaskStatus.Running)
+            if (_scanTask != null && !_scanTask.IsCompleted)
                 return;
             _scanTaskCancel = new CancellationTokenSource();
             try

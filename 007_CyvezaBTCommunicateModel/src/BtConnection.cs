@@ -23,7 +23,7 @@ namespace Cyveza.BTCommunicate.Model
         /// Both the read callback and Write lock on this object, so writes and the handling of
         /// received data never run at the same time.
         /// </summary>
-        string _lock = "lock";
+        readonly object _lock = new object();
         List<byte> _streamRead = new List<byte>();
         /// <summary>
         /// Returns the number of bytes consumed from the start of the buffer.
@@ -107,18 +107,18 @@ namespace Cyveza.BTCommunicate.Model
             lock (_lock)
             {
                 var data = iResult.AsyncState as byte[];
-                // The state buffer is checked before EndRead is called, so a buffer still all
-                // zeros is treated as a disconnect and reading stops.
-                if (data != null && data.All(x => x == 0))
-                {
-                    OnDisconnected?.Invoke(this, EventArgs.Empty);
-                    return;
-                }
                 try
                 {
                     if (data != null && _stream != null)
                     {
                         int len=_stream.EndRead(iResult);
+                        // A read of no bytes means the other side closed the link, so reading
+                        // stops; zero bytes that arrive are data like any other.
+                        if (len == 0)
+                        {
+                            OnDisconnected?.Invoke(this, EventArgs.Empty);
+                            return;
+                        }
                         if (OnDataReceived != null)
                         {
                             byte[] rcv = new byte[len];

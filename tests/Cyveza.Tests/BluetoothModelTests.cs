@@ -56,6 +56,10 @@ namespace Cyveza.Tests
                 stream.Write(new byte[] { 7, 6 });
                 Assert.True(received.TryTake(out var second, 5000));
                 Assert.Equal(new byte[] { 9, 8, 7, 6 }, second);
+                stream.Write(new byte[4]);
+                Assert.True(received.TryTake(out var zeros, 5000));
+                Assert.Equal(new byte[4], zeros);
+                Assert.False(dropped.IsSet);
             }
             Assert.True(dropped.Wait(5000));
             link.DisConnect();
