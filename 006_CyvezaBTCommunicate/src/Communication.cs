@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Cyveza.Communicate.Pipe;
 using Cyveza.BTCommunicate.Model;
@@ -39,9 +40,17 @@ namespace Cyveza.BTCommunicate
         /// _limitLength is null, writes use the with-response path.
         /// </summary>
         int?                _credit;
+        /// <summary>
+        /// Guards _credit, which the flow notifications add to while a send spends it.
+        /// </summary>
+        readonly object     _creditLock = new object();
         int?                _limitLength;
         BluetoothDevice     _device;
         bool                _isConnecting;
+        /// <summary>
+        /// The connect that Init starts; a write waits for it before connecting on its own.
+        /// </summary>
+        Task<bool>          _connectTask;
 
         #endregion
 
@@ -97,7 +106,7 @@ namespace Cyveza.BTCommunicate
 
             // Not awaited: connection runs in the background while this thread blocks below, and
             // SendConnectInfo reports the result over the write pipe.
-            Connect(btId).ContinueWith(SendConnectInfo);
+            (_connectTask = Connect(btId)).ContinueWith(SendConnectInfo);
 
             // Keeps Init, and so Main's using block, alive until the watcher pipe closes.
             _pipeReadClient.WaitForDisconnect();
@@ -220,7 +229,7 @@ namespace Cyveza.BTCommunicate
 
         /// <summary>
         /// Returns true only if GATT is connected at the end. _isConnecting suppresses the
-        /// disconnect handler during this call; on an exception it stays true.
+        /// disconnect handler during this call.
         /// </summary>
         async Task<bool> Connect(string id)
         {
@@ -318,6 +327,8 @@ namespace Cyveza.BTCommunicate
             }
             catch (Exception e)
             {
+                Log($"Connect : {e}");
+                _isConnecting = false;
                 return false;
             }
         }
@@ -380,12 +391,15 @@ namespace Cyveza.BTCommunicate
             }
             if (val[0] == 0x01)
             {
-                if (!_credit.HasValue)
+                lock (_creditLock)
                 {
-                    _credit = 0;
+                    if (!_credit.HasValue)
+                    {
+                        _credit = 0;
+                    }
+                    // Credits add up, so several grants before a send are all usable.
+                    _credit += val[1];
                 }
-                // Credits add up, so several grants before a send are all usable.
-                _credit += val[1];
             }
             if (val[0] == 0x02)
             {
@@ -423,8 +437,9 @@ namespace Cyveza.BTCommunicate
 
             Log($"Write : {data.Length}");
 
-            // Reconnects on demand using the saved id before writing; a failed reconnect returns
-            // false.
+            // Reconnects on demand using the saved id before writing, once the first connect has
+            // ended; a failed reconnect returns false.
+            _connectTask?.Wait();
             if (!(_characteristicWrite?.Service.Device.Gatt.IsConnected ?? false) && !string.IsNullOrEmpty(_id))
             {
                 var connTask = Connect(_id);
@@ -444,23 +459,27 @@ namespace Cyveza.BTCommunicate
                 try
                 {
                     // One second per 2000 bytes, at least one; for example 9000 bytes gives 4 s.
-                    // The task is not cancelled on timeout, so it may keep writing after false is
-                    // returned.
+                    // On timeout the send is cancelled and waited for (it stops before its next
+                    // chunk), so it never writes after false is returned or beside the next write.
                     var timeout = TimeSpan.FromSeconds(Math.Max(1, data.Length / 2000));
+                    using var cancel = new CancellationTokenSource();
+                    Task<bool> sendTask;
                     // The credit path needs both flow values and write-without-response support;
                     // otherwise every chunk waits for the device's acknowledgement.
                     if (_credit.HasValue && _limitLength.HasValue && _characteristicWrite.Properties.HasFlag(GattCharacteristicProperties.WriteWithoutResponse))
                     {
-                        var sendTask = SendWithoutResponse(data);
+                        sendTask = SendWithoutResponse(data, cancel.Token);
                         sendTask.Wait(timeout);
                         ret = sendTask.IsCompleted && sendTask.Result;
                     }
                     else
                     {
-                        var sendTask = SendWithResponse(data);
+                        sendTask = SendWithResponse(data, cancel.Token);
                         sendTask.Wait(timeout);
                         ret = sendTask.IsCompleted && sendTask.Result;
                     }
+                    cancel.Cancel();
+                    sendTask.Wait();
                     Log($"发送完成 : {ret}");
                 }
                 catch (Exception e)
@@ -471,13 +490,13 @@ namespace Cyveza.BTCommunicate
             return ret;
         }
 
-        async Task<bool> SendWithoutResponse(byte[] data)
+        async Task<bool> SendWithoutResponse(byte[] data, CancellationToken cancel)
         {
             Log($"SendWithoutResponse : {data.Length}");
             // The chunk length is the device-announced limit if set, otherwise the GATT MTU.
             var mtu = _limitLength ?? _characteristicWrite.Service.Device.Gatt.Mtu;
             int index = 0;
-            while (index < data.Length)
+            while (index < data.Length && !cancel.IsCancellationRequested)
             {
                 var len = Math.Min(mtu, data.Length - index);
                 var wr = data.Skip(index).Take(len).ToArray();
@@ -497,19 +516,20 @@ namespace Cyveza.BTCommunicate
                 }
                 await _characteristicWrite.WriteValueWithoutResponseAsync(wr);
                 // One credit is spent per chunk, only after the write completes.
-                --_credit;
+                lock (_creditLock)
+                    --_credit;
                 index += len;
                 Log($"writed : {index}");
             }
             return true;
         }
 
-        async Task<bool> SendWithResponse(byte[] data)
+        async Task<bool> SendWithResponse(byte[] data, CancellationToken cancel)
         {
             Log($"SendWithResponse : {data.Length}");
             var mtu = _limitLength ?? _characteristicWrite.Service.Device.Gatt.Mtu;
             int index = 0;
-            while (index < data.Length)
+            while (index < data.Length && !cancel.IsCancellationRequested)
             {
                 var len = Math.Min(mtu, data.Length - index);
                 var wr = data.Skip(index).Take(len).ToArray();

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using Cyveza.BTCommunicate.Model;
 using PipeHost;
 using Xunit;
@@ -90,6 +91,26 @@ namespace Cyveza.Tests
                 Assert.Equal(new[] { "112233", "445566", "77" }, File.ReadAllLines(Path.Combine(service, WriteChar + ".written")));
                 host.Send(Write("AABB"));
                 Assert.Equal("0000000000", host.Next("tolabelife", "00"));
+
+                // Credits that come slower than the write's time: it answers false and stops, and
+                // the next write's chunks come after its own, never among them.
+                string flow = Path.Combine(service, Flow + ".notify");
+                File.AppendAllText(flow, "0201\n");
+                System.Threading.Thread.Sleep(300);
+                var trickle = new System.Threading.Thread(() =>
+                {
+                    for (int i = 0; i < 60; i++, System.Threading.Thread.Sleep(50))
+                        File.AppendAllText(flow, "0101\n");
+                });
+                trickle.Start();
+                host.Send(Write(new string('1', 80)));
+                Assert.Equal("0000000000", host.Next("tolabelife", "00"));
+                host.Send(Write("22"));
+                Assert.Equal("0000000001", host.Next("tolabelife", "00"));
+                trickle.Join();
+                var chunks = File.ReadAllLines(Path.Combine(service, WriteChar + ".written")).Skip(3).ToList();
+                Assert.Contains("11", chunks);
+                Assert.DoesNotContain("11", chunks.Skip(chunks.IndexOf("22")));
 
                 Directory.Delete(Path.Combine(store, "00A1B2C3D4E5"), true);
                 Assert.Equal("03000000", host.Next("tolabelife", "03"));
