@@ -396,11 +396,13 @@ namespace SybeTor.Bidi
     }
 
     /// <summary>
-    /// Packed script properties matching the native 32-bit field.
+    /// Packed script properties matching the native two 32-bit fields; the flags past bit 31
+    /// are in the second.
     /// </summary>
     internal struct SCRIPT_PROPERTIES
     {
         public uint bitvector1;
+        public uint bitvector2;
         public uint langid
         { // Based on bitfield width 16 shifted by 0
             get {return  (bitvector1 & 0xFFFF);}
@@ -453,37 +455,39 @@ namespace SybeTor.Bidi
         }
         public uint fInvalidLogAttr
         { // Based on bitfield width 1 shifted by 32
-            get {return  (uint)((ulong)(bitvector1 & 0x1) >> 32);}
-            set { bitvector1 = (uint)((ulong)value << 32 | bitvector1); }
+            get {return  (bitvector2 & 0x1);}
+            set { bitvector2 = value | bitvector2; }
         }
         public uint fCDM
         { // Based on bitfield width 1 shifted by 33
-            get {return  (uint)((ulong)(bitvector1 & 0x2) >> 33);}
-            set { bitvector1 = (uint)((ulong)value << 33 | bitvector1); }
+            get {return ((bitvector2 & 0x2) >> 1);}
+            set { bitvector2 = value << 1 | bitvector2; }
         }
         public uint fAmbiguousCharSet
         { // Based on bitfield width 1 shifted by 34
-            get {return  (uint)((ulong)(bitvector1 & 0x4) >> 34);}
-            set { bitvector1 = (uint)((ulong)value << 34 | bitvector1); }
+            get {return ((bitvector2 & 0x4) >> 2);}
+            set { bitvector2 = value << 2 | bitvector2; }
         }
         public uint fClusterSizeVaries
         { // Based on bitfield width 1 shifted by 35
-            get {return  (uint)((ulong)(bitvector1 & 0x8) >> 35);}
-            set { bitvector1 = (uint)((ulong)value << 35 | bitvector1); }
+            get {return ((bitvector2 & 0x8) >> 3);}
+            set { bitvector2 = value << 3 | bitvector2; }
         }
         public uint fRejectInvalid
         { // Based on bitfield width 1 shifted by 36
-            get {return  (uint)((ulong)(bitvector1 & 0x10) >> 36);}
-            set { bitvector1 = (uint)((ulong)value << 36 | bitvector1); }
+            get {return ((bitvector2 & 0x10) >> 4);}
+            set { bitvector2 = value << 4 | bitvector2; }
         }
     }
 
     /// <summary>
-    /// Digit substitution settings. The two 32-bit fields match the native structure size.
+    /// Digit substitution settings. The three 32-bit fields match the native structure: the two
+    /// digit languages, then the substitution mode, then a reserved word.
     /// </summary>
     internal struct SCRIPT_DIGITSUBSTITUTE
     {
         public uint bitvector1;
+        public uint bitvector2;
         public uint dwReserved;
         public uint NationalDigitLanguage
         { // Based on bitfield width 16 shifted by 0
@@ -497,8 +501,8 @@ namespace SybeTor.Bidi
         }
         public uint DigitSubstitute
         { // Based on bitfield width 8 shifted by 32
-            get {return  (uint)((ulong)(bitvector1 & 0xFF) >> 32);}
-            set { bitvector1 = (uint)((ulong)value << 32 | bitvector1); }
+            get {return  (bitvector2 & 0xFF);}
+            set { bitvector2 = value | bitvector2; }
         }
     }
 
