@@ -28,7 +28,8 @@ namespace Cyveza.Common
         public static string GetSystemUUID()
         {
             using (var searcher = new ManagementObjectSearcher("SELECT UUID FROM Win32_ComputerSystemProduct"))
-                foreach (ManagementBaseObject product in searcher.Get())
+            using (var products = searcher.Get())
+                foreach (ManagementBaseObject product in products)
                     return product["UUID"] as string ?? string.Empty;
             return string.Empty;
         }
@@ -41,7 +42,8 @@ namespace Cyveza.Common
         {
             var info = new string[2];
             using (var searcher = new ManagementObjectSearcher("SELECT * FROM Win32_ComputerSystem"))
-                foreach (ManagementBaseObject system in searcher.Get())
+            using (var systems = searcher.Get())
+                foreach (ManagementBaseObject system in systems)
                 {
                     info[0] = system["Manufacturer"]?.ToString();
                     info[1] = system["Model"]?.ToString();

@@ -57,7 +57,8 @@ namespace Cyveza.PrinterWatcher
 				// Every PnP device is scanned; AddPrinterToStr keeps only USB printers.
 				foreach (ManagementBaseObject device in objCollection)
 				{
-					AddPrinterToStr(str, device);
+					using (device)
+						AddPrinterToStr(str, device);
 				}
 				_pipeWriteClient?.Send(str.ToString());
 			}
@@ -66,6 +67,10 @@ namespace Cyveza.PrinterWatcher
 				// On any failure, still reply with the bare tag so the requester gets an empty
 				// list rather than no answer.
 				_pipeWriteClient?.Send("[GetConnectedPrinters]");
+			}
+			finally
+			{
+				objCollection?.Dispose();
 			}
 		}
 
@@ -147,8 +152,9 @@ namespace Cyveza.PrinterWatcher
 		private string[] GetManufacturerInfo()
 		{
 			string[] info = new string[2];
-			ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM Win32_ComputerSystem");
-			foreach (ManagementObject mo in query.Get())
+			using (ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT * FROM Win32_ComputerSystem"))
+			using (ManagementObjectCollection results = query.Get())
+			foreach (ManagementObject mo in results)
 			{
 				info[0] = mo["manufacturer"].ToString();
 				info[1] = mo["model"].ToString();
@@ -163,9 +169,9 @@ namespace Cyveza.PrinterWatcher
 		{
 			string sUUID = string.Empty;
 
-			ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT UUID FROM Win32_ComputerSystemProduct");
-
-			foreach (ManagementBaseObject wmi in query.Get())
+			using (ManagementObjectSearcher query = new ManagementObjectSearcher("SELECT UUID FROM Win32_ComputerSystemProduct"))
+			using (ManagementObjectCollection results = query.Get())
+			foreach (ManagementBaseObject wmi in results)
 			{
 				sUUID = wmi["UUID"] as string;
 				break;

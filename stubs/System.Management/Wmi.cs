@@ -11,7 +11,7 @@ using System.Threading;
 
 namespace System.Management
 {
-    public class ManagementBaseObject
+    public class ManagementBaseObject : IDisposable
     {
         readonly Dictionary<string, object> _properties;
 
@@ -26,6 +26,8 @@ namespace System.Management
         /// </summary>
         public object this[string propertyName] =>
             _properties.TryGetValue(propertyName, out var value) ? value : null;
+
+        public void Dispose() { }
     }
 
     public class ManagementObject : ManagementBaseObject
