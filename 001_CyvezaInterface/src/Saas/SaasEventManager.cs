@@ -79,20 +79,18 @@ namespace Cyveza.Interface.Saas
         /// </summary>
         public void Add(string id)
         {
-            lock (_gate)
+            var e = _events.FirstOrDefault(x => x.Id == id);
+            if (e == null)
             {
-                var e = _events.FirstOrDefault(x => x.Id == id);
-                if (e == null)
+                e = new SaasEvent
                 {
-                    e = new SaasEvent
-                    {
-                        Id = id
-                    };
-                    _events.Add(e);
-                }
-
-                e.Time.Add(CommonFunc.GetBeiJingTime().ToNormalString());
+                    Id = id
+                };
+                _events.Add(e);
             }
+
+            lock (_gate)
+                e.Time.Add(CommonFunc.GetBeiJingTime().ToNormalString());
         }
 
         public void Add(SaasEvents saasEvent)
