@@ -1,11 +1,8 @@
 using System.Windows;
-using System.Windows.Threading;
-using System.Diagnostics.CodeAnalysis;
-using System.Resources;
 namespace Screenshots {
     /// <summary>
     /// Interaction logic for App.xaml
     /// </summary>
-    public partial class App : System.Windows.Application {
+    public partial class App : Application {
     }
 }
