@@ -28,11 +28,9 @@ namespace SybeTor.Bidi
             if (NativeMethods.ScriptIsComplex(value, iLength, 5u) != 0)
                 return value;
 
-            SCRIPT_CONTROL psControl;
-            psControl = new SCRIPT_CONTROL();
+            SCRIPT_CONTROL psControl = new SCRIPT_CONTROL();
 
-            SCRIPT_STATE psState;
-            psState = new SCRIPT_STATE();
+            SCRIPT_STATE psState = new SCRIPT_STATE();
 
             int cItems = 0;
             // One item per character is the worst case. The extra slot holds the terminating item
@@ -61,14 +59,14 @@ namespace SybeTor.Bidi
             {
                 // The level comes from the item's analysis state, which holds the resolved
                 // embedding level for the run.
-                ushort m_iLevel = pItems[iItem].a.s.uBidiLevel;
+                ushort iLevel = pItems[iItem].a.s.uBidiLevel;
 
                 // This reads pItems[iItem + 1] even on the last item. ScriptItemize writes one
                 // extra terminating item after the cItems real ones, and its iCharPos equals the
                 // string length. That is why the array has iLength + 1 slots and why this loop
                 // stops at cItems rather than cItems - 1.
                 for (int i = pItems[iItem].iCharPos, iEnd = pItems[iItem + 1].iCharPos; i < iEnd; i++)
-                    pLevels[i] = (byte)m_iLevel;
+                    pLevels[i] = (byte)iLevel;
             }
 
             int[] pVisToLog = new int[iLength];
@@ -200,7 +198,7 @@ namespace SybeTor.Bidi
         }
         public uint fReserved
         { // Based on bitfield width 6 shifted by 26
-            get {return ((bitvector1 & (uint)0xFC000000) >> 26);}
+            get {return ((bitvector1 & 0xFC000000) >> 26);}
             set { bitvector1 = value << 26 | bitvector1; }
         }
     }
@@ -430,28 +428,28 @@ namespace SybeTor.Bidi
         }
         public uint bCharSet
         { // Based on bitfield width 8 shifted by 20
-            get {return ((bitvector1 & (uint)0xFF00000) >> 20);}
+            get {return ((bitvector1 & 0xFF00000) >> 20);}
             set { bitvector1 = value << 20 | bitvector1; }
         }
         public uint fControl
         { // Based on bitfield width 1 shifted by 28
-            get {return ((bitvector1 & (uint)0x10000000) >> 28);}
+            get {return ((bitvector1 & 0x10000000) >> 28);}
             set { bitvector1 = value << 28 | bitvector1; }
         }
         public uint fPrivateUseArea
         { // Based on bitfield width 1 shifted by 29
-            get {return ((bitvector1 & (uint)0x20000000) >> 29);}
+            get {return ((bitvector1 & 0x20000000) >> 29);}
             set { bitvector1 = value << 29 | bitvector1; }
         }
         public uint fNeedsCharacterJustify
         { // Based on bitfield width 1 shifted by 30
-            get {return ((bitvector1 & (uint)0x40000000) >> 30);}
+            get {return ((bitvector1 & 0x40000000) >> 30);}
             set { bitvector1 = value << 30 | bitvector1; }
         }
         public uint fInvalidGlyph
         { // Based on bitfield width 1 shifted by 31
-            get {return ((bitvector1 & (uint)0x80000000) >> 31);}
-            set { bitvector1 = (uint)(value << 31) | bitvector1; }
+            get {return ((bitvector1 & 0x80000000) >> 31);}
+            set { bitvector1 = value << 31 | bitvector1; }
         }
         public uint fInvalidLogAttr
         { // Based on bitfield width 1 shifted by 32
@@ -509,7 +507,7 @@ namespace SybeTor.Bidi
     /// <summary>
     /// Per-character glyph property packed into 16 bits.
     /// </summary>
-    internal struct script_charprop
+    internal struct SCRIPT_CHARPROP
     {
         public ushort bitvector1;
         public ushort fCanGlyphAlone
