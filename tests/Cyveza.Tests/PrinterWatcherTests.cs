@@ -8,7 +8,7 @@ namespace Cyveza.Tests
 {
     public class PrinterWatcherTests
     {
-        static readonly string Program = Helpers.ProgramPath("005_CyvezaPrinterWatcher", "Cyveza.PrinterWatcher");
+        static readonly string Program = Helpers.ProgramPath("Cyveza.PrinterWatcher", "Cyveza.PrinterWatcher");
 
         static string MakeStore()
         {
