@@ -12,7 +12,7 @@ namespace Cyveza.PrinterWatcher
 	/// </summary>
 	class PrinterWatcher : IDisposable
 	{
-		const string PRINTER_PREFEX = "USBPRINT\\";
+		const string PRINTER_PREFIX = "USBPRINT\\";
 		Client _pipeReadClient;
 		Client _pipeWriteClient;
 		public void Init(string towatcher, string tolabelife)
@@ -101,7 +101,7 @@ namespace Cyveza.PrinterWatcher
 			if (device["Name"] != null && device["DeviceID"] != null)
 			{
 				string deviceID = device["DeviceID"].ToString();
-				if (deviceID.StartsWith(PRINTER_PREFEX))
+				if (deviceID.StartsWith(PRINTER_PREFIX))
 				{
 					StringBuilder str = new StringBuilder();
 					str.Append("[PrinterRemove]");
@@ -118,7 +118,7 @@ namespace Cyveza.PrinterWatcher
 			if (device["Name"] != null && device["DeviceID"] != null)
 			{
 				string deviceID = device["DeviceID"].ToString();
-				if (deviceID.StartsWith(PRINTER_PREFEX))
+				if (deviceID.StartsWith(PRINTER_PREFIX))
 				{
 					StringBuilder str = new StringBuilder();
 					str.Append("[PrinterInsert]");
@@ -138,7 +138,7 @@ namespace Cyveza.PrinterWatcher
 				string deviceID = device["DeviceID"].ToString();
 				string[] hardwareIDs = (string[])device["HardwareID"];
 
-				if (deviceID.StartsWith("USBPRINT\\"))
+				if (deviceID.StartsWith(PRINTER_PREFIX))
 				{
 					string sHardIDs = String.Join("(!!!)", hardwareIDs);
 					// Record format: name(*!*)deviceID(*!*)hwid1(!!!)hwid2, each record ending in
