@@ -25,13 +25,13 @@ namespace Cyveza.BTCommunicate.Model
             {
                 // Radio modes are set on a separate foreground thread, so the constructor returns
                 // at once and the process stays alive until that thread ends.
-                Thread thrd = new Thread(new ThreadStart(() =>
+                Thread thread = new Thread(new ThreadStart(() =>
                 {
                     foreach (var radio in BluetoothRadio.AllRadios)
                         radio.Mode = RadioMode.Connectable;
                 }));
-                thrd.IsBackground = false;
-                thrd.Start();
+                thread.IsBackground = false;
+                thread.Start();
             }
             catch (Exception)
             {
@@ -69,15 +69,15 @@ namespace Cyveza.BTCommunicate.Model
         public void DiscoverDevicesAsync()
         {
             // PrimaryRadio is not null-checked here, so this call throws when no radio is present.
-            var r = BluetoothRadio.PrimaryRadio;
-            r.Mode = RadioMode.Discoverable;
+            var radio = BluetoothRadio.PrimaryRadio;
+            radio.Mode = RadioMode.Discoverable;
             // The client is passed as the user state so component_DiscoverDevicesComplete can
             // dispose it; it stays alive for the whole asynchronous inquiry.
-            BluetoothClient bc = new BluetoothClient();
-            BluetoothComponent bco = new BluetoothComponent(bc);
-            bco.DiscoverDevicesProgress += component_DiscoverDevicesProgress;
-            bco.DiscoverDevicesComplete += component_DiscoverDevicesComplete;
-            bco.DiscoverDevicesAsync(2000,true,true,true,false,bc);            
+            BluetoothClient client = new BluetoothClient();
+            BluetoothComponent component = new BluetoothComponent(client);
+            component.DiscoverDevicesProgress += component_DiscoverDevicesProgress;
+            component.DiscoverDevicesComplete += component_DiscoverDevicesComplete;
+            component.DiscoverDevicesAsync(2000,true,true,true,false,client);            
         }
 
         private void component_DiscoverDevicesProgress(object sender, DiscoverDevicesEventArgs e)
@@ -109,8 +109,8 @@ namespace Cyveza.BTCommunicate.Model
         {
             // Disposes the client handed over as user state, so that client must not be used after
             // completion.
-            if (e.UserState is BluetoothClient bc)
-                bc.Dispose();
+            if (e.UserState is BluetoothClient client)
+                client.Dispose();
 
             this.DiscoverDevicesComplete?.Invoke(this, EventArgs.Empty);
         }
@@ -128,8 +128,7 @@ namespace Cyveza.BTCommunicate.Model
                 using (var cli = new BluetoothClient())
                 {
                     cli.Authenticate = false;
-                    var dev = new BluetoothDeviceInfo(device.DeviceAddress);
-                    var name = cli.GetRemoteMachineName(device.DeviceAddress);
+                    cli.GetRemoteMachineName(device.DeviceAddress);
                 }
                 return;
             }
@@ -174,7 +173,7 @@ namespace Cyveza.BTCommunicate.Model
         {
             try
             {
-                Thread thrd = new Thread(new ThreadStart(() =>
+                Thread thread = new Thread(new ThreadStart(() =>
                 {
                     var pInfo = new InTheHand.Windows.Forms.BLUETOOTH_SELECT_DEVICE_PARAMS();
                     pInfo.Reset();
@@ -192,7 +191,7 @@ namespace Cyveza.BTCommunicate.Model
                         InTheHand.Windows.Forms.NativeMethods.BluetoothSelectDevicesFree(ref pInfo);
                     }
                 }));
-                thrd.Start();
+                thread.Start();
             }
             catch(Exception) { }
         }

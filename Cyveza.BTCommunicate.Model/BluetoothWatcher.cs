@@ -27,17 +27,17 @@ namespace Cyveza.BTCommunicate.Model
         public delegate void ScanForDevicesFinishedDelegate(List<BTDevice> devices);
         public event ScanForDevicesFinishedDelegate OnScanForDevicesFinished;
 
-        List<string> _namePrefixs;
+        List<string> _namePrefixes;
         private BluetoothWatcher() { }
         public async Task<bool> GetAvailabilityAsync()
         {
             return await InTheHand.Bluetooth.Bluetooth.GetAvailabilityAsync();
         }
-        public void StartDeviceWatcher(List<string> namePrefixs =null)
+        public void StartDeviceWatcher(List<string> namePrefixes =null)
         {
             try
             {
-                _namePrefixs = namePrefixs ?? new List<string>();
+                _namePrefixes = namePrefixes ?? new List<string>();
                 _isStop = false;
                 // Removing before adding keeps repeated starts from subscribing the handler twice.
                 InTheHand.Bluetooth.Bluetooth.AdvertisementReceived -= Bluetooth_AdvertisementReceived;
@@ -62,7 +62,7 @@ namespace Cyveza.BTCommunicate.Model
             {
                 StopDeviceWatcher();
                 await Task.Delay(TimeSpan.FromSeconds(2));
-                StartDeviceWatcher(_namePrefixs);
+                StartDeviceWatcher(_namePrefixes);
             }
             catch (Exception)
             {
@@ -74,9 +74,9 @@ namespace Cyveza.BTCommunicate.Model
             options.KeepRepeatedDevices = false;
             options.AcceptAllAdvertisements = true ;
             // Each prefix becomes its own filter; an empty list adds no filters.
-            if(_namePrefixs != null)
+            if(_namePrefixes != null)
             {
-                foreach (var x in _namePrefixs)
+                foreach (var x in _namePrefixes)
                 {
                     options.Filters.Add(new BluetoothLEScanFilter() { NamePrefix=x});
                 }
@@ -126,7 +126,7 @@ namespace Cyveza.BTCommunicate.Model
             // Pads the Id to 12 digits before splitting it into six pairs, for example
             // "A1B2C3D4E5" becomes "00:A1:B2:C3:D4:E5"; an Id longer than 12 keeps only its first
             // 12 characters.
-            string mac = (e.Device.Id).PadLeft(12, '0');
+            string mac = e.Device.Id.PadLeft(12, '0');
             OnAdvertisementReceived?.Invoke(new BTDevice()
             {
                 Id = e.Device.Id,

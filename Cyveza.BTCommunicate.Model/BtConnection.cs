@@ -79,7 +79,7 @@ namespace Cyveza.BTCommunicate.Model
             // Failures in connecting are swallowed, so false is the only sign of an error.
             return IsReady;
         }
-        private void HandleRequests(object that, BluetoothWin32AuthenticationEventArgs e)
+        private void HandleRequests(object sender, BluetoothWin32AuthenticationEventArgs e)
         {
             BluetoothAddress target;
             e.Confirm = e.Device != null
