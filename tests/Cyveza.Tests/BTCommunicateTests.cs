@@ -10,7 +10,7 @@ namespace Cyveza.Tests
 {
     public class BTCommunicateTests
     {
-        static readonly string Program = Helpers.ProgramPath("006_CyvezaBTCommunicate", "Cyveza.BTCommunicate");
+        static readonly string Program = Helpers.ProgramPath("Cyveza.BTCommunicate", "Cyveza.BTCommunicate");
         const string Service = "0000ff00-0000-1000-8000-00805f9b34fb";
         const string Notify = "0000ff01-0000-1000-8000-00805f9b34fb";
         const string WriteChar = "0000ff02-0000-1000-8000-00805f9b34fb";
