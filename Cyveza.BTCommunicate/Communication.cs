@@ -18,10 +18,9 @@ namespace Cyveza.BTCommunicate
 
         bool                _debug;
         /// <summary>
-        /// Used only as a lock object so that one Write runs at a time; a string literal is
-        /// interned, so any other code locking the same literal would share this lock.
+        /// Used only as a lock object so that one Write runs at a time.
         /// </summary>
-        string              _wrlock = "_wrlock";
+        readonly object     _wrlock = new object();
         string              _id;
         Client              _pipeReadClient;
         Client              _pipeWriteClient;
@@ -32,7 +31,7 @@ namespace Cyveza.BTCommunicate
         GattCharacteristic  _characteristicFlow;
         Guid                _pm201serviceId         = Guid.Parse("49535343fe7d4ae58fa99fafd205e455");
         Guid                _serviceId              = Guid.Parse("0000ff00-0000-1000-8000-00805f9b34fb");
-        Guid                _readCharacteristic     = Guid.Parse("0000ff01-0000-1000-8000-00805f9b34fb");
+        Guid                _notifyCharacteristic   = Guid.Parse("0000ff01-0000-1000-8000-00805f9b34fb");
         Guid                _flowCharacteristic     = Guid.Parse("0000ff03-0000-1000-8000-00805f9b34fb");
         Guid                _writeCharacteristic    = Guid.Parse("0000ff02-0000-1000-8000-00805f9b34fb");
         /// <summary>
@@ -97,7 +96,7 @@ namespace Cyveza.BTCommunicate
             }
             if (!string.IsNullOrEmpty(notifyid))
             {
-                _readCharacteristic = Guid.Parse(notifyid);
+                _notifyCharacteristic = Guid.Parse(notifyid);
             }
             if (!string.IsNullOrEmpty(flowid))
             {
@@ -150,11 +149,11 @@ namespace Cyveza.BTCommunicate
             {
                 // The reply carries BitConverter bytes of the bool result, one byte, so the peer
                 // learns whether the whole buffer was written.
-                var writeed = Write(modelValue);
+                var written = Write(modelValue);
                 Send(new BTCommunicationModel
                 {
                     Type = BTCommuniType.Write,
-                    Value = BitConverter.GetBytes(writeed)
+                    Value = BitConverter.GetBytes(written)
                 });
             }
             catch (Exception e)
@@ -205,7 +204,7 @@ namespace Cyveza.BTCommunicate
             var model = new BTCommunicationModel
             {
                 Type = BTCommuniType.Connected,
-                Value = BitConverter.GetBytes(task.Result)
+                Value = BitConverter.GetBytes(connect)
             };
             Send(model);
             // A failed connect tears everything down and, outside debug mode, exits the process.
@@ -265,8 +264,7 @@ namespace Cyveza.BTCommunicate
                 if (!_device.Gatt.IsConnected)
                 {
                     Log("正在连接设备...");
-                    var discTask = _device.Gatt.ConnectAsync();
-                    await discTask;
+                    await _device.Gatt.ConnectAsync();
                 }
                 if (!_device.Gatt.IsConnected)
                 {
@@ -284,14 +282,14 @@ namespace Cyveza.BTCommunicate
                 if (_service != null)
                 {
                     _characteristicWrite = await _service.GetCharacteristicAsync(BluetoothUuid.FromGuid(_writeCharacteristic));
-                    _characteristicNotify = await _service.GetCharacteristicAsync(BluetoothUuid.FromGuid(_readCharacteristic));
+                    _characteristicNotify = await _service.GetCharacteristicAsync(BluetoothUuid.FromGuid(_notifyCharacteristic));
                     // Notifications are subscribed only if the characteristic supports them;
                     // otherwise no device data reaches the notify pipe.
                     if (_characteristicNotify != null && _characteristicNotify.Properties.HasFlag(GattCharacteristicProperties.Notify))
                     {
                         _characteristicNotify.CharacteristicValueChanged += NotifyOnCharacteristicValueChanged;
                         await _characteristicNotify.StartNotificationsAsync();
-                        Log($"注册 notify {_readCharacteristic}");
+                        Log($"注册 notify {_notifyCharacteristic}");
                     }
                     _characteristicFlow = await _service.GetCharacteristicAsync(BluetoothUuid.FromGuid(_flowCharacteristic));
                     if (_characteristicFlow != null && _characteristicFlow.Properties.HasFlag(GattCharacteristicProperties.Notify))
@@ -501,15 +499,15 @@ namespace Cyveza.BTCommunicate
                 var len = Math.Min(mtu, data.Length - index);
                 var wr = data.Skip(index).Take(len).ToArray();
 
-                int credittry = 0;
+                int creditTries = 0;
                 // Waits up to about 100 ms (20 tries at 5 ms each) for a credit before giving up.
                 // If _credit becomes null, the comparison is false and the loop exits.
                 while (_credit < 1)
                 {
                     Log($"等待 Credit: {_credit}");
                     await Task.Delay(5);
-                    credittry++;
-                    if (credittry > 20)
+                    creditTries++;
+                    if (creditTries > 20)
                     {
                         return false;
                     }
