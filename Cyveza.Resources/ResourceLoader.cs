@@ -81,8 +81,8 @@ namespace Cyveza.Resources
             if (resourceType != null && !string.IsNullOrEmpty(resourceName))
             {
                 // GetString uses the current UI culture and returns null when the key is absent.
-                var lm = new ResourceManager(resourceType);
-                value = lm.GetString(resourceName);
+                var resourceManager = new ResourceManager(resourceType);
+                value = resourceManager.GetString(resourceName);
             }
 
             return value;
