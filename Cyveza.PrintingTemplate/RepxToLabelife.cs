@@ -26,7 +26,7 @@ namespace Cyveza.PrintingTemplate
         /// 转换标签
         /// </summary>
         /// <param name="infile">文件名</param>
-        public LabelifeTemplate.LabelSaver Convert(string infile, string outfile)
+        public LabelSaver Convert(string infile, string outfile)
         {
             if (!File.Exists(infile))
             {
@@ -66,12 +66,12 @@ namespace Cyveza.PrintingTemplate
             return label;
         }
 
-        void SetImageObjects(LabelSaver label, List<string> lines, string resouceDir, float maxWidth)
+        void SetImageObjects(LabelSaver label, List<string> lines, string resourceDir, float maxWidth)
         {
-            var xrPictureBoxs = GetControls(lines, "XRPictureBox"); // 获取文件中的XRPictureBox
-            foreach (var labelName in xrPictureBoxs)
+            var xrPictureBoxes = GetControls(lines, "XRPictureBox"); // 获取文件中的XRPictureBox
+            foreach (var labelName in xrPictureBoxes)
             {
-                var imageObject = LabelToImageObjectSaver(lines, labelName, resouceDir); //将XRPictureBox转成LableIfe内复制的ImageObject
+                var imageObject = LabelToImageObjectSaver(lines, labelName, resourceDir); //将XRPictureBox转成LableIfe内复制的ImageObject
                 if (maxWidth > imageObject.Location.Point.X)
                 {
                     label.LabelObjects.Add(imageObject);
@@ -79,7 +79,7 @@ namespace Cyveza.PrintingTemplate
             }
         }
 
-        ImageObjectSaver LabelToImageObjectSaver(List<string> lines, string imgName, string resouceDir)
+        ImageObjectSaver LabelToImageObjectSaver(List<string> lines, string imgName, string resourceDir)
         {
             ImageObjectSaver image = new ImageObjectSaver()
             {
@@ -106,7 +106,7 @@ namespace Cyveza.PrintingTemplate
             image.Name = GetControlName(imgName, controlLines);
 
             //image
-            var imgs = string.IsNullOrEmpty(image.Name) ? new string[0] : Directory.GetFiles(resouceDir, image.Name + ".*");
+            var imgs = string.IsNullOrEmpty(image.Name) ? new string[0] : Directory.GetFiles(resourceDir, image.Name + ".*");
             if (imgs.Length > 0)
             {
                 image.ImageSaver.Item = imgs.First();
@@ -215,10 +215,10 @@ namespace Cyveza.PrintingTemplate
             barCodeObject.Symbology = GetSymbology(labelName, controlLines);
             barCodeObject.IsShowText = GetShowText(labelName, controlLines);
 
-            var binData = GetControlDataBindings(labelName, lines);
-            if (!string.IsNullOrEmpty(binData))
+            var bindingText = GetControlDataBindings(labelName, lines);
+            if (!string.IsNullOrEmpty(bindingText))
             {
-                barCodeObject.Data = binData;
+                barCodeObject.Data = bindingText;
             }
 
             return barCodeObject;
@@ -368,8 +368,7 @@ namespace Cyveza.PrintingTemplate
                 }
 
                 string value_pattern = @"new .+XtraReports\.UI\.XRBinding\(.+,.+,\s*""(?<val>.+)""";
-                var bindingfields = Regex.Match(builder.ToString(), value_pattern).Groups["val"].Value;
-                return bindingfields;
+                return Regex.Match(builder.ToString(), value_pattern).Groups["val"].Value;
             }
             return string.Empty;
         }
@@ -395,7 +394,7 @@ namespace Cyveza.PrintingTemplate
             return new Size(pageWidth / 10 / ColumnCount, pageHeight / 10);
         }
 
-        string[] GetControlIndexs(List<string> alllines)
+        string[] GetControlIndexes(List<string> alllines)
         {
             string controls_pattern = @"Controls.AddRange.+UI\.XRControl\[\]";
             if (alllines.FirstOrDefault(x => Regex.IsMatch(x, controls_pattern)) is string linestart)
@@ -416,12 +415,12 @@ namespace Cyveza.PrintingTemplate
            
         void LabelObjectsOrderby(LabelSaver label, List<string> alllines)
         {
-            var controlIndexs = GetControlIndexs(alllines);
-            if (controlIndexs != null)
+            var controlIndexes = GetControlIndexes(alllines);
+            if (controlIndexes != null)
             {
                 var old = label.LabelObjects.ToArray();
                 label.LabelObjects.Clear();
-                foreach (var control in controlIndexs.Reverse())
+                foreach (var control in controlIndexes.Reverse())
                 {
                     var obj = old.FirstOrDefault(x => x.Name == control);
                     if (obj != null)
@@ -437,7 +436,7 @@ namespace Cyveza.PrintingTemplate
         {
             string pattern = @$"{controlName}.Symbology(\s*)=(\s*)(?<val>.+)";
             var valueLine = lines.FirstOrDefault(x => Regex.IsMatch(x, pattern));
-            if (!string.IsNullOrEmpty(valueLine) && valueLine.ToLower().Contains("eAN13".ToLower()))
+            if (!string.IsNullOrEmpty(valueLine) && valueLine.ToLower().Contains("ean13"))
             {
                 return Symbology.EAN13;
             }
@@ -448,7 +447,7 @@ namespace Cyveza.PrintingTemplate
         {
             string pattern = @$"{controlName}.ShowText(\s*)=(\s*)(?<val>.+)";
             var valueLine = lines.FirstOrDefault(x => Regex.IsMatch(x, pattern));
-            if (!string.IsNullOrEmpty(valueLine) && valueLine.ToLower().Contains("false".ToLower()))
+            if (!string.IsNullOrEmpty(valueLine) && valueLine.ToLower().Contains("false"))
             {
                 return false;
             }
@@ -463,11 +462,11 @@ namespace Cyveza.PrintingTemplate
             if (!string.IsNullOrEmpty(valueLine))
             {
                 var align = Regex.Match(valueLine, pattern).Groups["val"].Value.ToLower();
-                if (align.Contains("Right".ToLower()))
+                if (align.Contains("right"))
                 {
                     alignment = HorizontalAlignment.Right;
                 }
-                else if(align.Contains("Left".ToLower()))
+                else if(align.Contains("left"))
                 {
                     alignment = HorizontalAlignment.Left;
                 }
@@ -487,11 +486,11 @@ namespace Cyveza.PrintingTemplate
             if (!string.IsNullOrEmpty(valueLine))
             {
                 var align = Regex.Match(valueLine, pattern).Groups["val"].Value.ToLower();
-                if (align.Contains("Top".ToLower()))
+                if (align.Contains("top"))
                 {
                     valignment = VerticalAlignment.Top;
                 }
-                else if (align.Contains("Bottom".ToLower()))
+                else if (align.Contains("bottom"))
                 {
                     valignment = VerticalAlignment.Bottom;
                 }

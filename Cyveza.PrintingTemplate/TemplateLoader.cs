@@ -16,8 +16,7 @@ namespace Cyveza.PrintingTemplate
                     XmlSerializer serializer = new XmlSerializer(typeof(LabelSaver));
                     using (var fileStream = File.OpenRead(file))
                     {
-                        var obj = serializer.Deserialize(fileStream);
-                        saver = (LabelSaver)obj;
+                        saver = (LabelSaver)serializer.Deserialize(fileStream);
                     }
                     return true;
                 }
