@@ -379,7 +379,7 @@ namespace Cyveza.Interface.AML
 
             if (objectListWithContainer.Any())
             {
-                var dataStores = DataStoreList.Where(x => x.IsType<EmptyData>() == false).ToArray();
+                var dataStores = DataStoreList.Where(x => !x.IsType<EmptyData>()).ToArray();
 
                 if (dataStores.Any())
                 {

@@ -273,7 +273,7 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
         public override bool Equals(object obj)
         {
             FontInfo fontInfo = obj as FontInfo;
-            if ((object)fontInfo == null)
+            if (fontInfo == null)
             {
                 return false;
             }

@@ -127,7 +127,7 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
         public override bool Equals(object obj)
         {
             ImageInfo imageInfo = obj as ImageInfo;
-            if ((object)imageInfo == null)
+            if (imageInfo == null)
             {
                 return false;
             }

@@ -139,7 +139,7 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
                 return false;
             }
             ImgBorderInfo imgBorderInfo = obj as ImgBorderInfo;
-            if ((object)imgBorderInfo == null)
+            if (imgBorderInfo == null)
             {
                 return false;
             }
@@ -164,7 +164,7 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
             // The copy keeps IsInit, so it relies on cloned ClipInfos holding the bitmaps too.
             val.IsInit = IsInit;
             val.ClipInfos = new List<BorderClipInfo>();
-            if ((object)ClipInfos != null)
+            if (ClipInfos != null)
             {
                 foreach (BorderClipInfo clipInfo in ClipInfos)
                 {

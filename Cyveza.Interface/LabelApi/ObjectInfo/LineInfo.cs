@@ -87,7 +87,7 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
         public override bool Equals(object obj)
         {
             LineInfo lineInfo = obj as LineInfo;
-            if ((object)lineInfo == null)
+            if (lineInfo == null)
             {
                 return false;
             }
