@@ -29,10 +29,10 @@ namespace Cyveza.Interface
                 // FileModel.
                 if (!saveResult.IsSucceed)
                 {
-                    var saveResult_string = new BinarySaver<List<string>>().Load(SaveFileName);
-                    if (saveResult_string.IsSucceed)
+                    var pathListResult = new BinarySaver<List<string>>().Load(SaveFileName);
+                    if (pathListResult.IsSucceed)
                     {
-                        foreach (var item in saveResult_string.Value)
+                        foreach (var item in pathListResult.Value)
                         {
                             _fileList.Add(new FileModel(item));
                         }

@@ -13,7 +13,7 @@ namespace Cyveza.Interface.Saas
     {
         public static DeviceStartup Instance { get; } = new DeviceStartup();
         private readonly DateTime _startupTime;
-        private bool _isIng;
+        private bool _isUploading;
         private readonly object _gate = new object();
 
         /// <summary>
@@ -24,7 +24,7 @@ namespace Cyveza.Interface.Saas
         private DeviceStartup()
         {
             _startupTime = DateTime.Now;
-            _isIng = false;
+            _isUploading = false;
             try
             {
                 // Each network address change retries the upload. Subscription failures are
@@ -66,16 +66,16 @@ namespace Cyveza.Interface.Saas
 
         public void Startup(string id = "", string manufacturerInfo = "")
         {
-            // _isIng lets only one upload run at a time. Every path through the worker clears it
+            // _isUploading lets only one upload run at a time. Every path through the worker clears it
             // again.
             lock (_gate)
             {
-                if (_isIng)
+                if (_isUploading)
                 {
                     return;
                 }
 
-                _isIng = true;
+                _isUploading = true;
             }
             CommonFunc.RunOnThreadPool(() =>
             {
@@ -95,17 +95,17 @@ namespace Cyveza.Interface.Saas
                                 Save(new List<DayAndCount>());
                             }
 
-                            _isIng = false;
+                            _isUploading = false;
                         });
                     }
                     else
                     {
-                        _isIng = false;
+                        _isUploading = false;
                     }
                 }
                 else
                 {
-                    _isIng = false;
+                    _isUploading = false;
                 }
             }, null);
         }

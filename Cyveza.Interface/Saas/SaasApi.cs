@@ -38,7 +38,7 @@ namespace Cyveza.Interface.Saas
         private readonly string _imageApi = $"/base/feedback/uploadPicturesByLabelife"; //上传图片
         private readonly string _feedbackApi = $"/base/feedback/saveFeedbackByPc"; //上传文字反馈
         private readonly string _videoGroupApi = $"/labelife/operateVideo/groupList"; //获取视频分组
-        private readonly string _videoListkApi = $"/labelife/operateVideo/operateVideoList"; //获取视频列表
+        private readonly string _videoListApi = $"/labelife/operateVideo/operateVideoList"; //获取视频列表
         private readonly string _addDeviceApi = $"/labelife/userAnalysis/addDevice"; //添加设备记录
         private readonly string _eventsReportedApi = $"/labelife/userAnalysis/eventsReported"; //事件上报
         private readonly string _sizeRecordApi = $"/labelife/userAnalysis/sizeRecord"; //打印产生用户尺寸信息
@@ -173,7 +173,7 @@ namespace Cyveza.Interface.Saas
                 { "groupId", groupId},
                 { "limit", int.MaxValue.ToString()} };
 
-            return await GetModelListFromPage<TutorialVideo>(_videoListkApi, param, true);
+            return await GetModelListFromPage<TutorialVideo>(_videoListApi, param, true);
         }
 
         public async Task<bool> AddDeviceAtStartup(string id = "", string manufacturerInfo = "", List<DayAndCount> duration = null)

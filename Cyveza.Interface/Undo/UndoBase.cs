@@ -74,12 +74,12 @@ namespace Cyveza.Interface.Undo
             // property changes does not refresh once per change.
             if (refresh)
             {
-                var val = GetUndoRoot();
-                if (val != null)
+                var root = GetUndoRoot();
+                if (root != null)
                 {
-                    var rt = UndoService.Current[val];
+                    var undoRoot = UndoService.Current[root];
                     //在批量操作中不需刷新, 撤销操作中也不需要
-                    if (!rt.IsInBatch && !rt.IsUndoingOrRedoing)
+                    if (!undoRoot.IsInBatch && !undoRoot.IsUndoingOrRedoing)
                         Refresh();
                 }
             }

@@ -193,8 +193,8 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
                         {
                             // Wrap length is 255 divided by the step; example: step 10 gives 26
                             // values before it restarts from Start.
-                            var raisem = Math.Ceiling(maxValue / Increment);
-                            value = (Start + Increment * (IndexInGroup % raisem)).ToString();
+                            var wrapLength = Math.Ceiling(maxValue / Increment);
+                            value = (Start + Increment * (IndexInGroup % wrapLength)).ToString();
                         }
                         // A value with a fraction, such as from Increment 0.5, is cut to its whole
                         // part.
@@ -212,8 +212,8 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
                         int octValue = Convert.ToInt32("77", 8);
                         if ((ushort)(int)Convert.ToDouble(value) > octValue)
                         {
-                            var raisem = Math.Ceiling(octValue / Increment);
-                            value = (Start + Increment * (IndexInGroup % raisem)).ToString();
+                            var wrapLength = Math.Ceiling(octValue / Increment);
+                            value = (Start + Increment * (IndexInGroup % wrapLength)).ToString();
                         }
                         value = Convert.ToString((int)Convert.ToDouble(value), 8).ToUpper();
                         value = value.PadLeft(2, '0');
@@ -222,24 +222,23 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
                     // or z.
                     case CounterNumStyles.UpperLetter:
                     case CounterNumStyles.LowerLetter:
-                        var raisemax = NumStyle.Contains(CounterNumStyles.UpperLetter.ToString()) ? 'Z' : 'z';
-                        if ((ushort)(int)Convert.ToDouble(value) > raisemax)
+                        var maxLetter = NumStyle.Contains(CounterNumStyles.UpperLetter.ToString()) ? 'Z' : 'z';
+                        if ((ushort)(int)Convert.ToDouble(value) > maxLetter)
                         {
                             // Wraps after 26 letters divided by the step.
-                            var raisem = Math.Ceiling(26.00 / Increment);
-                            value = (Start + Increment * (IndexInGroup % raisem)).ToString();
+                            var wrapLength = Math.Ceiling(26.00 / Increment);
+                            value = (Start + Increment * (IndexInGroup % wrapLength)).ToString();
                         }
                         // Example: a value of 65 shows as A.
-                        char tempVal = (char)(int)Convert.ToDouble(value);
-                        value = tempVal.ToString();
+                        value = ((char)(int)Convert.ToDouble(value)).ToString();
                         break;
                     case CounterNumStyles.Number:
                         // Plain numbers wrap to stay at most three digits.
                         int maxValue2 = 999;
                         if ((ushort)(int)Convert.ToDouble(value) > maxValue2)
                         {
-                            var raisem = Math.Ceiling(maxValue2 / Increment);
-                            value = (Start + Increment * (IndexInGroup % raisem)).ToString();
+                            var wrapLength = Math.Ceiling(maxValue2 / Increment);
+                            value = (Start + Increment * (IndexInGroup % wrapLength)).ToString();
                         }
                         break;
                     default:

@@ -120,18 +120,18 @@ namespace Cyveza.Interface.Saas.Models
                 new[] {-569376768, -564133889} //222.16.0.0-222.95.255.255
             };
 
-            var rdint = new Random().Next(10);
-            return Num2IP(ips[rdint][0] + new Random().Next(ips[rdint][1] - ips[rdint][0]));
+            var range = new Random().Next(10);
+            return Num2IP(ips[range][0] + new Random().Next(ips[range][1] - ips[range][0]));
         }
 
         private static string Num2IP(int ip)
         {
             int[] b = new int[4];
 
-            b[0] = (int) ((ip >> 24) & 0xff);
-            b[1] = (int) ((ip >> 16) & 0xff);
-            b[2] = (int) ((ip >> 8) & 0xff);
-            b[3] = (int) (ip & 0xff);
+            b[0] = (ip >> 24) & 0xff;
+            b[1] = (ip >> 16) & 0xff;
+            b[2] = (ip >> 8) & 0xff;
+            b[3] = ip & 0xff;
 
             return Convert.ToString(b[0]) + "." + Convert.ToString(b[1]) + "." + Convert.ToString(b[2]) + "." +
                    Convert.ToString(b[3]);

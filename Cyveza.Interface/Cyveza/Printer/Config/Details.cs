@@ -664,7 +664,7 @@ namespace Cyveza.Printer.Config
 
         public List<TemplateTypeModel> GetTemplateTypes(string culture)
         {
-            var templateTypes = LoadDetails<TemplateTypeModel>(culture, _templateTypeDetails, out var details);
+            var templateTypes = LoadDetails<TemplateTypeModel>(culture, _templateTypeDetails, out _);
             return templateTypes ?? new List<TemplateTypeModel>();
         }
 
@@ -698,13 +698,13 @@ namespace Cyveza.Printer.Config
 
         public List<TutorialVideo> GetTutorialVideos(string culture)
         {
-            var videos = LoadDetails<TutorialVideo>(culture, _videoDetails, out var details);
+            var videos = LoadDetails<TutorialVideo>(culture, _videoDetails, out _);
             return videos ?? new List<TutorialVideo>();
         }
         
         public List<VideoGroup> GetVideoGroups(string culture)
         {
-            var groups = LoadDetails<VideoGroup>(culture, _videoGroupDetails, out var details);
+            var groups = LoadDetails<VideoGroup>(culture, _videoGroupDetails, out _);
             return groups ?? new List<VideoGroup>();
         }
 
@@ -801,7 +801,7 @@ namespace Cyveza.Printer.Config
 
         public List<FrameGroup> GetFrameGroups(string culture)
         {
-            var groups = LoadDetails<FrameGroup>(culture, _frameGroupDetails, out var details);
+            var groups = LoadDetails<FrameGroup>(culture, _frameGroupDetails, out _);
             return groups ?? new List<FrameGroup>();
         }
 
@@ -871,12 +871,12 @@ namespace Cyveza.Printer.Config
                     if (group.children != null)
                     {
 
-                        foreach (var gro in group.children)
+                        foreach (var child in group.children)
                         {
-                            List<PaperModelV3> details = await api.GetPaperModelV3(printer, lang, null, gro.id, 1, int.MaxValue, null, null, null);
+                            List<PaperModelV3> details = await api.GetPaperModelV3(printer, lang, null, child.id, 1, int.MaxValue, null, null, null);
                             if (details != null)
                             {
-                                SavePaperDetailsV3(details, printerDir,gro.id);
+                                SavePaperDetailsV3(details, printerDir,child.id);
 
                                 allPaperDetails.AddRange(details);
                             }
@@ -1014,12 +1014,12 @@ namespace Cyveza.Printer.Config
                 {
                     if (item.children != null)
                     {
-                        foreach (var gro in item.children)
+                        foreach (var child in item.children)
                         {
-                            IEnumerable<TemplateModelV3> templates = await api.GetTemplateModelV3(printer, gro.id, lang, null, null, 1, int.MaxValue, null, null, null);
+                            IEnumerable<TemplateModelV3> templates = await api.GetTemplateModelV3(printer, child.id, lang, null, null, 1, int.MaxValue, null, null, null);
                             if (templates != null)
                             {
-                                SaveTemplateDetailsV3(templates, printer,gro.id, tempCultureDir);
+                                SaveTemplateDetailsV3(templates, printer,child.id, tempCultureDir);
                             }
                         }
                     }
