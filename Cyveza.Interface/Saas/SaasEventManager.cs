@@ -79,18 +79,18 @@ namespace Cyveza.Interface.Saas
         /// </summary>
         public void Add(string id)
         {
-            var e = _events.FirstOrDefault(x => x.Id == id);
-            if (e == null)
+            var entry = _events.FirstOrDefault(x => x.Id == id);
+            if (entry == null)
             {
-                e = new SaasEvent
+                entry = new SaasEvent
                 {
                     Id = id
                 };
-                _events.Add(e);
+                _events.Add(entry);
             }
 
             lock (_gate)
-                e.Time.Add(CommonFunc.GetBeiJingTime().ToNormalString());
+                entry.Time.Add(CommonFunc.GetBeiJingTime().ToNormalString());
         }
 
         public void Add(SaasEvents saasEvent)

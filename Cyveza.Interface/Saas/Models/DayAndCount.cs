@@ -13,10 +13,10 @@ namespace Cyveza.Interface.Saas.Models
         {
         }
 
-        public DayAndCount(DateTime d, int c)
+        public DayAndCount(DateTime day, int count)
         {
-            day = d.ToNormalString();
-            count = c;
+            this.day = day.ToNormalString();
+            this.count = count;
         }
 
         public string day { get; set; }

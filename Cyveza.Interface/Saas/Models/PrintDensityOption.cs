@@ -9,11 +9,11 @@ namespace Cyveza.Interface.Saas.Models
         {
         }
 
-        public PrintDensityOption(string k, int v, int r)
+        public PrintDensityOption(string key, int val, int recommend)
         {
-            key = k;
-            val = v;
-            recommend = r;
+            this.key = key;
+            this.val = val;
+            this.recommend = recommend;
         }
 
         public string key { get; set; }
