@@ -497,7 +497,7 @@ namespace Cyveza.BTCommunicate
             while (index < data.Length && !cancel.IsCancellationRequested)
             {
                 var len = Math.Min(mtu, data.Length - index);
-                var wr = data.Skip(index).Take(len).ToArray();
+                var chunk = data.Skip(index).Take(len).ToArray();
 
                 int creditTries = 0;
                 // Waits up to about 100 ms (20 tries at 5 ms each) for a credit before giving up.
@@ -512,7 +512,7 @@ namespace Cyveza.BTCommunicate
                         return false;
                     }
                 }
-                await _characteristicWrite.WriteValueWithoutResponseAsync(wr);
+                await _characteristicWrite.WriteValueWithoutResponseAsync(chunk);
                 // One credit is spent per chunk, only after the write completes.
                 lock (_creditLock)
                     --_credit;
@@ -530,8 +530,8 @@ namespace Cyveza.BTCommunicate
             while (index < data.Length && !cancel.IsCancellationRequested)
             {
                 var len = Math.Min(mtu, data.Length - index);
-                var wr = data.Skip(index).Take(len).ToArray();
-                await _characteristicWrite.WriteValueWithResponseAsync(wr);
+                var chunk = data.Skip(index).Take(len).ToArray();
+                await _characteristicWrite.WriteValueWithResponseAsync(chunk);
 
                 index += len;
                 Log($"writed : {index}");
