@@ -156,13 +156,12 @@ namespace Cyveza.Interface.LabelApi.ObjectInfo
         /// </summary>
         protected T Clone<T>() where T : ImageInfo, new()
         {
-            T val = new T();
-            val.CategoryName = CategoryName;
-            val.Item = Item;
-            val.IsFavorite = IsFavorite;
-            val.IsClipArt = IsClipArt;
-            val.IsSaasMaterial = IsSaasMaterial;
-            T result = val;
+            T result = new T();
+            result.CategoryName = CategoryName;
+            result.Item = Item;
+            result.IsFavorite = IsFavorite;
+            result.IsClipArt = IsClipArt;
+            result.IsSaasMaterial = IsSaasMaterial;
             if (_imageBuffer != null)
             {
                 result.ImageBuffer = new byte[_imageBuffer.Length];
